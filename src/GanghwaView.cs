@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using TMPro;
 
 /// <summary>
 /// Enchant screen. Each of the seven slot indices (0–6) has a success chance for the equipped item

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using TMPro;
 
 /// <summary>
 /// Drives the mode UI from DataManager.ModeNumber: 0 is field battle, 1 boss raid, 2 potion tower,

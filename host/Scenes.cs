@@ -1,0 +1,64 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    /// <summary>
+    /// The scenes, built in code as the Unity player would load them: every object, its components
+    /// and their inspector fields exist before the first Awake.
+    /// </summary>
+    public static partial class Scenes
+    {
+        public static void Build(string name)
+        {
+            PlayerLoop.Reset();
+            Action build = name switch
+            {
+                "main" => MainScene,
+                _ => throw new ArgumentException("no scene " + name + " (main)"),
+            };
+            PlayerLoop.Load(build);
+        }
+
+        static GameObject Make(string name, GameObject parent = null, float x = 0f, float y = 0f)
+        {
+            var o = new GameObject(name);
+            if (parent != null) o.transform.SetParent(parent.transform);
+            o.transform.position = new Vector3(x, y, 0f);
+            return o;
+        }
+
+        static GameObject Prefab(string path)
+        {
+            var o = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+            Resources.Register(path, o);
+            return o;
+        }
+
+        static Sprite[] Blanks(int count)
+        {
+            var sprites = new Sprite[count];
+            for (int i = 0; i < count; i++) sprites[i] = Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), new Vector2());
+            return sprites;
+        }
+
+        static void MainScene()
+        {
+            Make("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+            Make("HUD");
+
+            GameObject bg = Make("BG");
+            bg.AddComponent<SpriteRenderer>();
+            bg.AddComponent<BG_Manager>().BG_sprite = Blanks(10);
+            GameObject topBg = Make("TopBG");
+            topBg.AddComponent<SpriteRenderer>();
+            topBg.AddComponent<TopBGManager>().BG_sprite = Blanks(8);
+
+            GameObject message = Prefab("Prefab/MessageText");
+            message.AddComponent<Text>();
+            message.AddComponent<Rigidbody2D>();
+            message.AddComponent<MessageText>();
+        }
+    }
+}

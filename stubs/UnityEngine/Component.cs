@@ -1,0 +1,59 @@
+// Stand-in for Unity's Component, Behaviour and MonoBehaviour: coroutines and Invoke. The messages
+// (Awake, Start, Update, ...) are sent by the frame loop in PlayerLoop.cs.
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+        public Transform transform => gameObject.transform;
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+    }
+
+    public class Behaviour : Component
+    {
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool awoken, started;
+        internal readonly List<Coroutine> coroutines = new List<Coroutine>();
+
+        public Coroutine StartCoroutine(IEnumerator routine) => StartCoroutine(routine, null);
+
+        public Coroutine StartCoroutine(string methodName)
+        {
+            MethodInfo m = PlayerLoop.FindMethod(GetType(), methodName, 0);
+            return StartCoroutine((IEnumerator)m.Invoke(this, null), methodName);
+        }
+
+        Coroutine StartCoroutine(IEnumerator routine, string methodName)
+        {
+            if (!gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
+                return null;
+            }
+            var co = new Coroutine(this, routine, methodName);
+            coroutines.Add(co);
+            co.Resume();
+            return co;
+        }
+
+        public void StopCoroutine(string methodName)
+        {
+            foreach (Coroutine co in coroutines)
+                if (co.methodName == methodName) co.done = true;
+        }
+
+        public void StopAllCoroutines()
+        {
+            foreach (Coroutine co in coroutines) co.done = true;
+        }
+
+        public void Invoke(string methodName, float time) => PlayerLoop.invokes.Add((this, methodName, Time.time + time));
+    }
+}
