@@ -16,7 +16,8 @@ namespace Host
             Action build = name switch
             {
                 "main" => MainScene,
-                _ => throw new ArgumentException("no scene " + name + " (main)"),
+                "tween" => TweenScene,
+                _ => throw new ArgumentException("no scene " + name + " (main, tween)"),
             };
             PlayerLoop.Load(build);
         }
@@ -41,6 +42,16 @@ namespace Host
             var sprites = new Sprite[count];
             for (int i = 0; i < count; i++) sprites[i] = Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), new Vector2());
             return sprites;
+        }
+
+        // The two DOTween sample scripts with their cubes.
+        static void TweenScene()
+        {
+            Make("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+            var basics = Make("Basics").AddComponent<Basics>();
+            basics.cubeA = Make("cubeA", null, -1f, 0f).transform;
+            basics.cubeB = Make("cubeB", null, 1f, 0f).transform;
+            Make("Sequences").AddComponent<Sequences>().target = Make("target", null, 0f, -2f).transform;
         }
 
         static void MainScene()
