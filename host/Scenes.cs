@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -37,6 +38,41 @@ namespace Host
             return o;
         }
 
+        // The inspector's unset references, one pass: a child object per field (a GameObject is a
+        // UI piece with an Image, inactive as closed panels and hidden badges start), arrays
+        // sized `arrays`.
+        static T Wire<T>(T component, int arrays = 7) where T : Component
+        {
+            foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+            {
+                Type type = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType;
+                if (type != typeof(GameObject) && type != typeof(Sprite) && !typeof(Component).IsAssignableFrom(type)) continue;
+                if (!field.FieldType.IsArray)
+                {
+                    if (field.GetValue(component) == null) field.SetValue(component, Piece(type, field.Name, component.gameObject));
+                    continue;
+                }
+                var array = (Array)field.GetValue(component) ?? Array.CreateInstance(type, arrays);
+                for (int i = 0; i < array.Length; i++)
+                    if (array.GetValue(i) == null) array.SetValue(Piece(type, field.Name + i, component.gameObject), i);
+                field.SetValue(component, array);
+            }
+            return component;
+        }
+
+        static object Piece(Type type, string name, GameObject parent)
+        {
+            if (type == typeof(Sprite)) return Blanks(1)[0];
+            GameObject o = Make(name, parent);
+            if (type == typeof(GameObject))
+            {
+                o.AddComponent<Image>();
+                o.SetActive(false);
+                return o;
+            }
+            return type == typeof(Transform) ? o.transform : o.AddComponent(type);
+        }
+
         static Sprite[] Blanks(int count)
         {
             var sprites = new Sprite[count];
@@ -52,24 +88,6 @@ namespace Host
             basics.cubeA = Make("cubeA", null, -1f, 0f).transform;
             basics.cubeB = Make("cubeB", null, 1f, 0f).transform;
             Make("Sequences").AddComponent<Sequences>().target = Make("target", null, 0f, -2f).transform;
-        }
-
-        static void MainScene()
-        {
-            Make("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
-            Make("HUD");
-
-            GameObject bg = Make("BG");
-            bg.AddComponent<SpriteRenderer>();
-            bg.AddComponent<BG_Manager>().BG_sprite = Blanks(10);
-            GameObject topBg = Make("TopBG");
-            topBg.AddComponent<SpriteRenderer>();
-            topBg.AddComponent<TopBGManager>().BG_sprite = Blanks(8);
-
-            GameObject message = Prefab("Prefab/MessageText");
-            message.AddComponent<Text>();
-            message.AddComponent<Rigidbody2D>();
-            message.AddComponent<MessageText>();
         }
     }
 }

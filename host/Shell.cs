@@ -19,6 +19,7 @@ namespace Host
 
         public Shell(string scene)
         {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             Scenes.Build(scene);
             PlayerLoop.Step(FrameSeconds);
         }

@@ -11,8 +11,10 @@ namespace Game.Tests
     /// <summary>Starts a scene of the host, as a player starts the game, with a repeatable dice.</summary>
     public static class Play
     {
-        public static Shell Start(string scene = "main", int seed = 1)
+        /// <summary>A new player: no saved game, unless the save of the last start is kept.</summary>
+        public static Shell Start(string scene = "main", int seed = 1, bool keepSave = false)
         {
+            if (!keepSave) System.Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".prefs"));
             Random.InitState(seed);
             return new Shell(scene);
         }
@@ -20,6 +22,13 @@ namespace Game.Tests
         public static T Find<T>() where T : Component
             => PlayerLoop.SceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<T>()).FirstOrDefault();
 
-        public static GameObject Object(string name) => PlayerLoop.SceneObjects.FirstOrDefault(o => o.name == name);
+        public static string Text(string name) => Object(name).GetComponent<UnityEngine.UI.Text>().text;
+
+        /// <summary>A scene object by name, or by "Parent/Name" where two share a name.</summary>
+        public static GameObject Object(string name)
+        {
+            string[] path = name.Split('/');
+            return PlayerLoop.SceneObjects.FirstOrDefault(o => o.name == path[^1] && (path.Length == 1 || o.transform.parent?.gameObject.name == path[0]));
+        }
     }
 }

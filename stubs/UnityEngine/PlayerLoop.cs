@@ -25,6 +25,8 @@ namespace UnityEngine
         /// <summary>Empties the scene and resets time, as loading a new scene does.</summary>
         public static void Reset()
         {
+            foreach (GameObject o in objects) o.destroyed = true;
+            foreach (Component c in components) c.destroyed = true;
             objects.Clear();
             components.Clear();
             invokes.Clear();

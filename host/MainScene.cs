@@ -1,0 +1,61 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    // The game's scene: every manager, the HUD and every panel with its fields wired, panels closed.
+    public static partial class Scenes
+    {
+        static void MainScene()
+        {
+            Make("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+            GameObject hud = Make("HUD");
+
+            GameObject data = Make("DataManager");
+            data.AddComponent<SaveData>();
+            DataManager dataManager = data.AddComponent<DataManager>();
+            dataManager.MessagePanel = Make("MessagePanel", hud);
+            dataManager.MessagePanel.SetActive(false);
+            dataManager.MessageBoxText = Make("MessageBoxText", dataManager.MessagePanel).AddComponent<Text>();
+            GameObject message = Prefab("Prefab/MessageText");
+            message.AddComponent<Text>();
+            message.AddComponent<Rigidbody2D>();
+            message.AddComponent<MessageText>();
+            dataManager.MessageText_Prefab = message;
+
+            SoundManager sound = Make("SoundManager").AddComponent<SoundManager>();
+            string[] sounds = { "button", "upgrade", "lose", "hit", "sword", "effect", "good", "typing", "Click", "BGM" };
+            sound.clips = new AudioClip[sounds.Length];
+            for (int i = 0; i < sounds.Length; i++) sound.clips[i] = new AudioClip { name = sounds[i] };
+            ImageManager images = Wire(Make("ImageManager").AddComponent<ImageManager>());
+            images.Weapon = Blanks(30);
+
+            GameObject bg = Make("BG");
+            bg.AddComponent<SpriteRenderer>();
+            bg.AddComponent<BG_Manager>().BG_sprite = Blanks(10);
+            GameObject topBg = Make("TopBG");
+            topBg.AddComponent<SpriteRenderer>();
+            topBg.AddComponent<TopBGManager>().BG_sprite = Blanks(8);
+
+            Wire(Make("JangbiTopPanel", hud).AddComponent<JangbiTopPanel>());
+            QuestManager quest = Make("QuestPanel", hud).AddComponent<QuestManager>();
+            quest.QuestUpgradeButton = Make("QuestUpgradeButton", quest.gameObject);
+            Wire(quest);
+            Wire(Make("PortionPanel", hud).AddComponent<Portion_Button>());
+
+            StatWindow stat = Make("StatWindow", hud).AddComponent<StatWindow>();
+            stat.Basic_Text = new Text[6];
+            stat.Jangbi_Text = new Text[6];
+            stat.Portion_Text = new Text[6];
+            stat.Total_Text = new Text[6];
+            Wire(stat).gameObject.SetActive(false);
+            AutoSacrificePanel sacrifice = Make("AutoSacrificePanel", hud).AddComponent<AutoSacrificePanel>();
+            sacrifice.StageSlider = Make("StageSlider", sacrifice.gameObject);
+            sacrifice.StageSlider.AddComponent<Slider>();
+            Wire(sacrifice).gameObject.SetActive(false);
+            StoryManager story = Make("StoryPanel", hud).AddComponent<StoryManager>();
+            story.StartPanel = Make("StartPanel", hud);
+            Wire(story).gameObject.SetActive(false);
+        }
+    }
+}
