@@ -53,6 +53,22 @@ namespace Host
             sacrifice.StageSlider = Make("StageSlider", sacrifice.gameObject);
             sacrifice.StageSlider.AddComponent<Slider>();
             Wire(sacrifice).gameObject.SetActive(false);
+            GachaManager gacha = Make("GachaManager", hud).AddComponent<GachaManager>();
+            gacha.GachaPanel = Make("GachaPanel", gacha.gameObject);
+            gacha.GachaWindow = Make("GachaWindow", gacha.GachaPanel);
+            gacha.Gacha_Jangbi_BG_Image = Make("Gacha_Jangbi_BG_Image", gacha.GachaWindow);
+            gacha.Gacha_Jangbi_BG_Image.AddComponent<Image>();
+            gacha.Gacha_Jangbi_Image = Make("Gacha_Jangbi_Image", gacha.GachaWindow);
+            gacha.Gacha_Jangbi_Image.AddComponent<Image>();
+            gacha.GachaName_Text = Make("GachaName_Text", gacha.GachaWindow).AddComponent<Text>();
+            Wire(gacha).GachaPanel.SetActive(false);
+            dataManager.Gacha = gacha;
+
+            Wire(Make("JangbiTotalView", hud).AddComponent<JangbiTotalView>()).gameObject.SetActive(false);
+            Wire(Make("JangbiWindow", hud).AddComponent<JangbiWindow>()).gameObject.SetActive(false);
+            Wire(Make("JangbiViewWindow", hud).AddComponent<JangbiViewWindow>()).gameObject.SetActive(false);
+            Wire(Make("GanghwaView", hud).AddComponent<GanghwaView>()).gameObject.SetActive(false);
+
             StoryManager story = Make("StoryPanel", hud).AddComponent<StoryManager>();
             story.StartPanel = Make("StartPanel", hud);
             Wire(story).gameObject.SetActive(false);

@@ -272,6 +272,7 @@ public class DataManager : MonoBehaviour
     public GameObject MessagePanel;
     public Text MessageBoxText;
     public GameObject MessageText_Prefab;
+    public GachaManager Gacha;
 
     // 효과 번호가 더해지는 능력치 칸: 0 공격, 1 최대공격, 2 최소공격, 3 방어, 4 회피, 5 치명, 6 체력,
     // 7 공격속도, 8 골드 %, 9 경험치 % (7 부터는 강화 배율을 받지 않음)
@@ -466,6 +467,14 @@ public class DataManager : MonoBehaviour
             int s = stat[number[i]];
             effectSum[s] += s >= 7 ? count[i] : count[i] * Enchant(level);
         }
+    }
+
+    /// <summary>
+    /// A field drop: rolls an item into the inventory as the gem draw does, free of charge.
+    /// </summary>
+    public void Jangbi_random()
+    {
+        Gacha.Gacha_random();
     }
 
     public void MessageBox(string message)

@@ -217,7 +217,7 @@ public class GachaManager : MonoBehaviour
                 else
                 {
                     tempRank = 4;
-                    DataManager.Instance.InfoMessage("<color=\"#FF00CE\">Obtain Heroic Weapon Weapon</Color>");
+                    DataManager.Instance.InfoMessage("<color=\"#FF00CE\">Obtain Heroic Weapon</Color>");
                 }
 
                 // Row index is family * 5 + rank; for example family 3 at rank 4 reads row 19, and

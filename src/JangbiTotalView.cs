@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using System.Reflection;
 
 /// <summary>
 /// Equipment screen. While enabled it pauses play, and every frame it redraws the profile, the
@@ -25,6 +26,9 @@ public class JangbiTotalView : MonoBehaviour
     /// two texts Update clears each frame.
     /// </summary>
     public string JangbiViewName = string.Empty; // 무기 보기
+
+    public void JangbiViewName_Button(string viewName) { JangbiViewName = viewName; }
+
     public Image JanbiImage;
     public Text Jangbi_GanghwaContent;
     public Text Jangbi_LevText;
@@ -644,8 +648,9 @@ public class JangbiTotalView : MonoBehaviour
                 // same number, so the lock button can only reach the inventory item of the type
                 // viewed last.
                 DataManager.Instance.Jangbi_Change_number = 0;
-                // Only set to true on this screen; it is never cleared here.
+                // Clears the inventory flag, so enchanting reaches the item on view.
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Weapon[DataManager.Instance.weaponImageNumber];
 
                 switch (DataManager.Instance.weaponMaxLevel)
@@ -780,9 +785,9 @@ public class JangbiTotalView : MonoBehaviour
             // weapon, indexed by the inventory item's image number.
             case "Inven_weapon":
                 DataManager.Instance.Jangbi_Change_number = 0;
-                // This uses a different flag from the equipped cases. Like that flag, it is only
-                // ever set to true on this screen.
+                // This uses a different flag from the equipped cases, and clears theirs.
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Weapon[DataManager.Instance.Inven_weaponImageNumber];
 
                 switch (DataManager.Instance.Inven_weaponMaxLevel)
@@ -895,6 +900,7 @@ public class JangbiTotalView : MonoBehaviour
             case "shield":
                 DataManager.Instance.Jangbi_Change_number = 1;
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Shield;
 
                 switch (DataManager.Instance.shieldMaxLevel)
@@ -990,6 +996,7 @@ public class JangbiTotalView : MonoBehaviour
             case "Inven_shield":
                 DataManager.Instance.Jangbi_Change_number = 1;
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Shield;
 
                 switch (DataManager.Instance.Inven_shieldMaxLevel)
@@ -1092,6 +1099,7 @@ public class JangbiTotalView : MonoBehaviour
             case "armor":
                 DataManager.Instance.Jangbi_Change_number = 2;
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Armor;
 
                 switch (DataManager.Instance.armorMaxLevel)
@@ -1184,6 +1192,7 @@ public class JangbiTotalView : MonoBehaviour
             case "Inven_armor":
                 DataManager.Instance.Jangbi_Change_number = 2;
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Armor;
 
                 switch (DataManager.Instance.Inven_armorMaxLevel)
@@ -1284,6 +1293,7 @@ public class JangbiTotalView : MonoBehaviour
             case "shoes":
                 DataManager.Instance.Jangbi_Change_number = 3;
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Shoes;
 
                 switch (DataManager.Instance.shoesMaxLevel)
@@ -1377,6 +1387,7 @@ public class JangbiTotalView : MonoBehaviour
             case "Inven_shoes":
                 DataManager.Instance.Jangbi_Change_number = 3;
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Shoes;
 
                 switch (DataManager.Instance.Inven_shoesMaxLevel)
@@ -1479,6 +1490,7 @@ public class JangbiTotalView : MonoBehaviour
                 // the slot index, not the order of the cases here.
                 DataManager.Instance.Jangbi_Change_number = 5;
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.RIng[0];
 
                 // Rings and amulets leave grade unused. They have no data table or level line,
@@ -1570,6 +1582,7 @@ public class JangbiTotalView : MonoBehaviour
             case "Inven_ring1":
                 DataManager.Instance.Jangbi_Change_number = 5;
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.RIng[0];
 
                 switch (DataManager.Instance.Inven_ringMaxLevel)
@@ -1667,6 +1680,7 @@ public class JangbiTotalView : MonoBehaviour
             case "ring2":
                 DataManager.Instance.Jangbi_Change_number = 6;
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.RIng[1];
 
                 switch (DataManager.Instance.ring2MaxLevel)
@@ -1754,6 +1768,7 @@ public class JangbiTotalView : MonoBehaviour
             case "Inven_ring2":
                 DataManager.Instance.Jangbi_Change_number = 6;
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.RIng[1];
 
                 switch (DataManager.Instance.Inven_ring2MaxLevel)
@@ -1851,6 +1866,7 @@ public class JangbiTotalView : MonoBehaviour
             case "amulet":
                 DataManager.Instance.Jangbi_Change_number = 4;
                 DataManager.Instance.GangwhaViewUseJangbi = true;
+                DataManager.Instance.GangwhaViewInvenJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Amulet;
                 switch (DataManager.Instance.amuletMaxLevel)
                 {
@@ -1937,6 +1953,7 @@ public class JangbiTotalView : MonoBehaviour
             case "Inven_amulet":
                 DataManager.Instance.Jangbi_Change_number = 4;
                 DataManager.Instance.GangwhaViewInvenJangbi = true;
+                DataManager.Instance.GangwhaViewUseJangbi = false;
                 JanbiImage.sprite = ImageManager.Instance.Amulet;
                 switch (DataManager.Instance.Inven_amuletMaxLevel)
                 {
@@ -2029,6 +2046,65 @@ public class JangbiTotalView : MonoBehaviour
                 Lock_OB.SetActive(true);
                 break;
         }
+    }
+
+    // 슬롯 번호 순서의 장착 필드 이름과 인벤 필드 이름 (반지1 의 인벤 필드는 Inven_ring)
+    static readonly string[] UseJangbiField = { "weapon", "shield", "armor", "shoes", "amulet", "ring1", "ring2" };
+    static readonly string[] InvenJangbiField = { "Inven_weapon", "Inven_shield", "Inven_armor", "Inven_shoes", "Inven_amulet", "Inven_ring", "Inven_ring2" };
+
+    /// <summary>
+    /// Hands each field of the equipped item in the slot viewed last to `pair`, with the same
+    /// field of the inventory item.
+    /// </summary>
+    void JangbiFields(System.Action<FieldInfo, FieldInfo> pair)
+    {
+        string use = UseJangbiField[DataManager.Instance.Jangbi_Change_number];
+        foreach (FieldInfo field in typeof(DataManager).GetFields())
+        {
+            FieldInfo inven = field.Name.StartsWith(use) ? typeof(DataManager).GetField(InvenJangbiField[DataManager.Instance.Jangbi_Change_number] + field.Name.Substring(use.Length)) : null;
+            if (inven != null)
+                pair(field, inven);
+        }
+    }
+
+    /// <summary>
+    /// Equips the inventory item of the slot viewed last; the equipped one goes to the inventory.
+    /// </summary>
+    public void Jangbi_Change_Button()
+    {
+        SoundManager.Instance.PlaySound("button");
+        JangbiFields((use, inven) =>
+        {
+            object temp = use.GetValue(DataManager.Instance);
+            use.SetValue(DataManager.Instance, inven.GetValue(DataManager.Instance));
+            inven.SetValue(DataManager.Instance, temp);
+        });
+        DataManager.Instance.StatCalculation();
+    }
+
+    /// <summary>
+    /// Throws away the inventory item of the slot viewed last, unless it is locked.
+    /// </summary>
+    public void Jangbi_Delete_Button()
+    {
+        SoundManager.Instance.PlaySound("button");
+        int[] locks = { DataManager.Instance.Lock_Inven_weapon, DataManager.Instance.Lock_Inven_shied, DataManager.Instance.Lock_Inven_armor, DataManager.Instance.Lock_Inven_shoes,
+            DataManager.Instance.Lock_Inven_amulet, DataManager.Instance.Lock_Inven_ring1, DataManager.Instance.Lock_Inven_ring2 };
+        if (locks[DataManager.Instance.Jangbi_Change_number] == 1)
+        {
+            DataManager.Instance.MessageBox("Locked equipment can not be deleted.");
+            return;
+        }
+        JangbiFields((use, inven) =>
+        {
+            object value = inven.GetValue(DataManager.Instance);
+            if (value is string)
+                inven.SetValue(DataManager.Instance, string.Empty);
+            else if (value is System.Array)
+                inven.SetValue(DataManager.Instance, System.Array.CreateInstance(value.GetType().GetElementType(), ((System.Array)value).Length));
+            else
+                inven.SetValue(DataManager.Instance, System.Activator.CreateInstance(value.GetType()));
+        });
     }
 
     /// <summary>

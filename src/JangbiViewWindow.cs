@@ -408,33 +408,33 @@ public class JangbiViewWindow : MonoBehaviour
 
 
         // 인벤 반지2.
-        switch (DataManager.Instance.Inven_ringMaxLevel)
+        switch (DataManager.Instance.Inven_ring2MaxLevel)
         {
             case 10:
-                Inven_ring2_Text.text = "<color=\"#007401\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString()
-                    + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                Inven_ring2_Text.text = "<color=\"#007401\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString()
+                    + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
                 break;
             case 20:
-                Inven_ring2_Text.text = "<color=\"#0000ff\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString()
-                    + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                Inven_ring2_Text.text = "<color=\"#0000ff\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString()
+                    + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
                 break;
             case 30:
-                Inven_ring2_Text.text = "<color=\"#8E6D00\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString()
-                    + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                Inven_ring2_Text.text = "<color=\"#8E6D00\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString()
+                    + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
                 break;
             case 50:
-                Inven_ring2_Text.text = "<color=\"#FF00CE\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString()
-                    + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                Inven_ring2_Text.text = "<color=\"#FF00CE\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString()
+                    + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
                 break;
             default:
-                if (DataManager.Instance.Inven_ringName == string.Empty)
+                if (DataManager.Instance.Inven_ring2Name == string.Empty)
                 {
                     Inven_ring2_Text.text = "Empty";
                 }
                 else
                 {
-                    Inven_ring2_Text.text = "+" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + " "
-                        + DataManager.Instance.Inven_ringName;
+                    Inven_ring2_Text.text = "+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + " "
+                        + DataManager.Instance.Inven_ring2Name;
                 }
                 break;
         }

@@ -30,6 +30,8 @@ public class JangbiWindow : MonoBehaviour
     /// </summary>
     public string JangbiViewName = string.Empty;
 
+    public void JangbiViewName_Button(string viewName) { JangbiViewName = viewName; }
+
     /// <summary>
     /// Runs every frame while the component is enabled, so the labels follow changes to DataManager
     /// values with no explicit refresh call. The cost is that every string below is rebuilt on
@@ -1137,9 +1139,7 @@ public class JangbiWindow : MonoBehaviour
                                 break;
                             case 4:
 
-                                // In this case the HP line shows the raw effect count, with no
-                                // level-squared term added.
-                                Jangbi_Content.text += "<color=\"#ffff00\">\nHP +" + DataManager.Instance.ring2AddEffectCount[i].ToString("n0")+"</Color>";
+                                Jangbi_Content.text += "<color=\"#ffff00\">\nHP +" + (DataManager.Instance.ring2AddEffectCount[i] + (DataManager.Instance.ring2CurrentLevel * DataManager.Instance.ring2CurrentLevel)).ToString("n0")+"</Color>";
 
                                 break;
                             case 5:
@@ -1165,81 +1165,79 @@ public class JangbiWindow : MonoBehaviour
                     }
                 }
 
-                Inven_JanbiImage.sprite = ImageManager.Instance.RIng[0];
-                // The inventory side again reads the shared inventory ring fields, the same ones
-                // used for ring1.
-                switch (DataManager.Instance.Inven_ringMaxLevel)
+                Inven_JanbiImage.sprite = ImageManager.Instance.RIng[1];
+                switch (DataManager.Instance.Inven_ring2MaxLevel)
                 {
                     case 10:
 
-                        Inven_Jangbi_name.text = "<color=\"#007401\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                        Inven_Jangbi_name.text = "<color=\"#007401\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
 
                         break;
                     case 20:
 
-                        Inven_Jangbi_name.text = "<color=\"#0000ff\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                        Inven_Jangbi_name.text = "<color=\"#0000ff\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
 
                         break;
                     case 30:
 
-                        Inven_Jangbi_name.text = "<color=\"#8E6D00\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                        Inven_Jangbi_name.text = "<color=\"#8E6D00\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
 
                         break;
                     case 50:
 
-                        Inven_Jangbi_name.text = "<color=\"#FF00CE\">+" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + " " + DataManager.Instance.Inven_ringName + "</Color>";
+                        Inven_Jangbi_name.text = "<color=\"#FF00CE\">+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + " " + DataManager.Instance.Inven_ring2Name + "</Color>";
 
                         break;
                     default:
-                        Inven_Jangbi_name.text = "+" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + " " + DataManager.Instance.Inven_ringName;
+                        Inven_Jangbi_name.text = "+" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + " " + DataManager.Instance.Inven_ring2Name;
 
                         break;
 
                 }
-                Inven_Jangbi_Content.text = "Enchant Level (" + DataManager.Instance.Inven_ringCurrentLevel.ToString() + "/" + DataManager.Instance.Inven_ringMaxLevel.ToString() + ")";
-                for (int i = 0; i < DataManager.Instance.Inven_ringAddEffectNumber.Length; i++)
+                Inven_Jangbi_Content.text = "Enchant Level (" + DataManager.Instance.Inven_ring2CurrentLevel.ToString() + "/" + DataManager.Instance.Inven_ring2MaxLevel.ToString() + ")";
+                for (int i = 0; i < DataManager.Instance.Inven_ring2AddEffectNumber.Length; i++)
                 {
-                    if (DataManager.Instance.Inven_ringAddEffectCount[i] != 0)
+                    if (DataManager.Instance.Inven_ring2AddEffectCount[i] != 0)
                     {
-                        switch (DataManager.Instance.Inven_ringAddEffectNumber[i])
+                        switch (DataManager.Instance.Inven_ring2AddEffectNumber[i])
                         {
                             case 0:
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nAttack +" + (DataManager.Instance.Inven_ringAddEffectCount[i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0")+"</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nAttack +" + (DataManager.Instance.Inven_ring2AddEffectCount[i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0")+"</Color>";
 
                                 break;
                             case 1:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nDefense +" + (DataManager.Instance.Inven_ringAddEffectCount[i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0")+"</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nDefense +" + (DataManager.Instance.Inven_ring2AddEffectCount[i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0")+"</Color>";
 
                                 break;
                             case 2:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nMiss +" + (DataManager.Instance.Inven_ringAddEffectCount[i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0")+"</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nMiss +" + (DataManager.Instance.Inven_ring2AddEffectCount[i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0")+"</Color>";
 
                                 break;
                             case 3:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nCritical +" + (DataManager.Instance.Inven_ringAddEffectCount[i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0")+"</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nCritical +" + (DataManager.Instance.Inven_ring2AddEffectCount[i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0")+"</Color>";
 
                                 break;
                             case 4:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nHP +" + (DataManager.Instance.Inven_ringAddEffectCount[i] + (DataManager.Instance.Inven_ringCurrentLevel * DataManager.Instance.Inven_ringCurrentLevel)).ToString("n0")+"</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nHP +" + (DataManager.Instance.Inven_ring2AddEffectCount[i] + (DataManager.Instance.Inven_ring2CurrentLevel * DataManager.Instance.Inven_ring2CurrentLevel)).ToString("n0")+"</Color>";
 
                                 break;
                             case 5:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nAttack Speed -" + DataManager.Instance.Inven_ringAddEffectCount[i].ToString("f1") + "</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nAttack Speed -" + DataManager.Instance.Inven_ring2AddEffectCount[i].ToString("f1") + "</Color>";
 
                                 break;
                             case 6:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nEarned additional Gold +" + DataManager.Instance.Inven_ringAddEffectCount[i].ToString("n0")+"%</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nEarned additional Gold +" + DataManager.Instance.Inven_ring2AddEffectCount[i].ToString("n0")+"%</Color>";
 
                                 break;
                             case 7:
 
-                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nObtain additional experience +" + DataManager.Instance.Inven_ringAddEffectCount[i].ToString("n0")+"%</Color>";
+                                Inven_Jangbi_Content.text += "<color=\"#ffff00\">\nObtain additional experience +" + DataManager.Instance.Inven_ring2AddEffectCount[i].ToString("n0")+"%</Color>";
 
                                 break;
                             default:
@@ -1251,7 +1249,7 @@ public class JangbiWindow : MonoBehaviour
                 }
 
                 // The left overlays for ring2 come from the ring2 fields. The right overlays come
-                // from the shared inventory ring fields.
+                // from the ring2 inventory fields.
                 if (DataManager.Instance.ring2Name == string.Empty)
                 {
                     NoJangbi_OB.SetActive(true);
@@ -1261,7 +1259,7 @@ public class JangbiWindow : MonoBehaviour
                     NoJangbi_OB.SetActive(false);
                 }
 
-                if (DataManager.Instance.Inven_ringName == string.Empty)
+                if (DataManager.Instance.Inven_ring2Name == string.Empty)
                 {
                     NoInvenJangbi_OB.SetActive(true);
                 }
@@ -1279,7 +1277,7 @@ public class JangbiWindow : MonoBehaviour
                     NoGanghwa_OB.SetActive(false);
                 }
 
-                if (DataManager.Instance.Inven_ringCurrentLevel >= DataManager.Instance.Inven_ringMaxLevel)
+                if (DataManager.Instance.Inven_ring2CurrentLevel >= DataManager.Instance.Inven_ring2MaxLevel)
                 {
                     NoInven_Ganghwa_OB.SetActive(true);
                 }
