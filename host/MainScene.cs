@@ -69,9 +69,40 @@ namespace Host
             Wire(Make("JangbiViewWindow", hud).AddComponent<JangbiViewWindow>()).gameObject.SetActive(false);
             Wire(Make("GanghwaView", hud).AddComponent<GanghwaView>()).gameObject.SetActive(false);
 
+            GameObject damageText = Prefab("Prefab/Damage_Text");
+            damageText.AddComponent<Text>();
+            damageText.AddComponent<Damage_Text>();
+            Duel(hud, damageText);
+
             StoryManager story = Make("StoryPanel", hud).AddComponent<StoryManager>();
             story.StartPanel = Make("StartPanel", hud);
             Wire(story).gameObject.SetActive(false);
+        }
+
+        // The duel: both fighters with their actors, HP bars and texts, the bottom view, the
+        // registration panel and the result panel.
+        static void Duel(GameObject hud, GameObject damageText)
+        {
+            BattleManager battle = Make("BattleManager").AddComponent<BattleManager>();
+            GameObject fighters = Make("Battle_Player");
+            battle.Player = Make("BT_Player", fighters).AddComponent<Battle_PlayerMove>();
+            battle.EnemyPlayer = Make("BT_Enemy", fighters).AddComponent<Battle_EnemyPlayerMove>();
+            battle.Player.actor = Make("BT_PlayerActor", battle.Player.gameObject).AddComponent<DevCharacterBT_Player>();
+            battle.EnemyPlayer.actor = Make("BT_EnemyActor", battle.EnemyPlayer.gameObject).AddComponent<DevCharacterBT_Enemy>();
+            battle.Player.Target = battle.EnemyPlayer.gameObject;
+            battle.EnemyPlayer.Target = battle.Player.gameObject;
+            battle.Player.DamageText_Prefab = battle.EnemyPlayer.DamageText_Prefab = damageText;
+            Wire(battle.Player);
+            Wire(battle.EnemyPlayer);
+            fighters.SetActive(false);
+
+            Wire(Make("Battle_Buttom_Panel", hud).AddComponent<Battle_BottomView>()).gameObject.SetActive(false);
+            battle.ResultPanel = Wire(Make("Battle_ResultPanel", hud).AddComponent<Battle_Result>()).gameObject;
+            battle.ResultPanel.SetActive(false);
+            GameObject insert = Make("Battle_PlayerInsert", hud);
+            insert.AddComponent<Battle_PlayerLoad>();
+            Wire(insert.AddComponent<Battle_PlayerInsertView>(), 6);
+            insert.SetActive(false);
         }
     }
 }

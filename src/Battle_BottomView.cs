@@ -140,8 +140,7 @@ public class Battle_BottomView : MonoBehaviour
 			}
 			else
 			{
-				// When time runs out, both branches mark the enemy as dead and open the result
-				// view, whichever side has more HP.
+				// When time runs out, the side with less HP dies and the result view opens.
 				if(BattleManager.Instance.bt_playerCurrent_hp >= BattleManager.Instance.bt_Enemy_playerCurrent_hp)
 				{
 					BattleManager.Instance.bt_Enemy_PlayerDie = true;
@@ -149,7 +148,7 @@ public class Battle_BottomView : MonoBehaviour
 				}
 				else
 				{
-					BattleManager.Instance.bt_Enemy_PlayerDie = true;
+					BattleManager.Instance.bt_playerDie = true;
 					BattleManager.Instance.Battle_ResultView();
 				}
 			}

@@ -211,7 +211,7 @@ public class Battle_EnemyPlayerMove : MonoBehaviour
 				}
 				// Movement uses Time.deltaTime even though the loop ticks on WaitForSeconds, so
 				// the step size follows frame time rather than the 0.01 s wait.
-				transform.Translate(dir.normalized * BattleManager.Instance.bt_Enemy_playerMoveSpeed * Time.deltaTime);
+				transform.Translate(dir.normalized * BattleManager.Instance.bt_Enemy_playerMoveSpeed * Time.deltaTime, Space.World);
 			}
 			if( distance <= 0.5f)
 			{

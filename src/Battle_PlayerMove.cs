@@ -177,9 +177,9 @@ public class Battle_PlayerMove : MonoBehaviour
                     Walk();
                     m_last_anim = ANIM.WALK;
                 }
-                // Translate works in local space, and the body is turned 180 degrees when facing
-                // left, so a change to the rotation rule also changes which way this moves.
-                transform.Translate(dir.normalized * BattleManager.Instance.bt_playerMoveSpeed * Time.deltaTime);
+                // Translate in world space, so the 180 degree turn when facing left does not
+                // flip the step.
+                transform.Translate(dir.normalized * BattleManager.Instance.bt_playerMoveSpeed * Time.deltaTime, Space.World);
             }
 
             if (distance <= 0.5f)

@@ -11,6 +11,14 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
+
+        // Calls the method on every script of this object and of each object above it.
+        public void SendMessageUpwards(string methodName)
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+                foreach (MonoBehaviour b in t.gameObject.GetComponents<MonoBehaviour>())
+                    PlayerLoop.Send(b, methodName);
+        }
     }
 
     public class Behaviour : Component
