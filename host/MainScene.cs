@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -77,6 +78,97 @@ namespace Host
             StoryManager story = Make("StoryPanel", hud).AddComponent<StoryManager>();
             story.StartPanel = Make("StartPanel", hud);
             Wire(story).gameObject.SetActive(false);
+
+            Field(hud, damageText);
+            story.GameManager = Named("GameManager");
+        }
+
+        static GameObject Named(string name) => PlayerLoop.SceneObjects.First(o => o.name == name);
+
+        static GameObject UiPrefab<T>(string path) where T : Component
+        {
+            GameObject o = Prefab(path);
+            o.AddComponent<T>();
+            return o;
+        }
+
+        // The field: the GameManager object with ModeButton and ViewManager, the hero, the mine
+        // worker, the exit, the enemy prefabs and the HUD prefabs they load.
+        static void Field(GameObject hud, GameObject damageText)
+        {
+            GameObject manager = Make("GameManager", null, 50f, 50f);
+            manager.tag = "GameManager";
+            GameManager game = manager.AddComponent<GameManager>();
+            ModeButton mode = manager.AddComponent<ModeButton>();
+            ViewManager view = manager.AddComponent<ViewManager>();
+
+            UiPrefab<Image>("Prefab/HPBar").AddComponent<Hpbar>();
+            UiPrefab<Text>("Prefab/Info_Text").AddComponent<InfoText>();
+            UiPrefab<Image>("Prefab/Coin");
+            UiPrefab<Image>("Prefab/Rune");
+            UiPrefab<Image>("Prefab/ItemBox");
+            Make("EnemyBox");
+            string[] field = { "Enemy_Mouse", "Enemy_Pig", "Enemy_13", "Enemy_14", "Enemy_15", "Enemy_16", "Enemy_17", "Enemy_18", "Enemy_19", "Enemy_20",
+                "Enemy_21", "Enemy_22", "Enemy_23", "Enemy_35", "Enemy_36", "Enemy_37", "Enemy_38", "Enemy_39", "Enemy_40", "Enemy_41" };
+            game.FieldEnemy = field.Select(Enemy).ToArray();
+            game.BossEnemy = Enumerable.Range(0, 36).Select(i => Enemy("BossEnemy_" + i.ToString("00"))).ToArray();
+            game.TopEnemy = new[] { Enemy("TopEnemy_00"), Enemy("TopEnemy_01") };
+            game.BG = Named("BG").GetComponent<BG_Manager>();
+            game.TopBG = Named("TopBG").GetComponent<TopBGManager>();
+
+            GameObject result = Make("TopChallengeResult", hud);
+            TopChallengeResult challenge = result.AddComponent<TopChallengeResult>();
+            challenge.gameManager = manager;
+            Wire(challenge);
+            result.SetActive(false);
+            GameObject exit = Make("Exit", null, -4f, 2.6f);
+            PlayerMoveNew hero = Make("Player", null, -2f, 2.5f).AddComponent<PlayerMoveNew>();
+            hero.gameObject.tag = "Player";
+            hero.actor = Make("PlayerActor", hero.gameObject).AddComponent<DevCharacter>();
+            hero.HUD_barPrefab = (GameObject)Resources.Load("Prefab/HPBar");
+            hero.Info_Prefab = (GameObject)Resources.Load("Prefab/Info_Text");
+            hero.DamageText_Prefab = damageText;
+            hero.Exit = exit;
+            hero.TopChallengeResult = result;
+            hero.gameManager = manager;
+            MineWorkerMove worker = Make("MineWorker", null, -4f, 1.4f).AddComponent<MineWorkerMove>();
+            worker.player = hero.gameObject;
+            worker.Exit = exit;
+            hero.MineWorker = worker.gameObject;
+            Wire(hero);
+            game.player = hero.gameObject;
+
+            mode.player = hero.gameObject;
+            mode.Battle_Result_Panel = Named("Battle_ResultPanel");
+            mode.Battle_Buttom_Panel = Named("Battle_Buttom_Panel");
+            mode.Battle_Player = Named("Battle_Player");
+            mode.BG_UI = Named("BG");
+            mode.PortionTopBG = mode.JangbiTopBG = Named("TopBG");
+            mode.PortionTopBG.SetActive(false);
+            mode.Mode_Panel = Make("Mode_Panel", hud);
+            mode.ModeTitle_Text = Make("ModeTitle_Text", mode.Mode_Panel).AddComponent<Text>();
+            mode.Mode_Text = Make("Mode_Text", mode.Mode_Panel).AddComponent<Text>();
+            mode.ModeReward_Text = Make("ModeReward_Text", mode.Mode_Panel).AddComponent<Text>();
+            mode.ModeTicket_Text = Make("ModeTicket_Text", mode.Mode_Panel).AddComponent<Text>();
+            Wire(mode, 4);
+            mode.Mode_Panel.SetActive(false);
+
+            view.BattleWindow = Named("Battle_PlayerInsert");
+            view.Windows = new[] { "StatWindow", "JangbiTotalView", "JangbiWindow", "JangbiViewWindow", "GanghwaView" }.Select(Named).ToArray();
+        }
+
+        // An enemy prefab: the script, tagged Enemy, with its idle and attack motions.
+        static GameObject Enemy(string type)
+        {
+            GameObject o = Prefab("Enemy/" + type);
+            o.tag = "Enemy";
+            EnemyFSM enemy = (EnemyFSM)o.AddComponent(typeof(EnemyFSM).Assembly.GetType(type));
+            enemy.Idle_motion = Make("Idle_motion", o);
+            enemy.Idle_motion.AddComponent<SpriteRenderer>();
+            enemy.attack_motion = Make("attack_motion", o);
+            enemy.attack_motion.AddComponent<SpriteRenderer>();
+            enemy.attack_motion.SetActive(false);
+            return o;
         }
 
         // The duel: both fighters with their actors, HP bars and texts, the bottom view, the

@@ -398,11 +398,11 @@ public class DataManager : MonoBehaviour
             playerBestLevel = 1;
         exp_Current = 0;
         exp_Max = 100;
-        playerAttack = 10f;
-        playerDefense = 2f;
+        playerAttack = 12f;
+        playerDefense = 3f;
         playerMiss = 0f;
         playerCritical_per = 0f;
-        playerMax_hp = 100f;
+        playerMax_hp = 150f;
         playerAttackSpeed = 1f;
         playerMoveSpeed = 1f;
         player_die = false;

@@ -410,6 +410,22 @@ public class ModeButton : MonoBehaviour
     }
 
     /// <summary>
+    /// The raid's auto entry: on, a death in the raid re-enters it while tickets last.
+    /// </summary>
+    public void AutoBossMode_Button()
+    {
+        SoundManager.Instance.PlaySound("button");
+        if (DataManager.Instance.AutoBossMode == 0)
+        {
+            DataManager.Instance.AutoBossMode = 1;
+        }
+        else
+        {
+            DataManager.Instance.AutoBossMode = 0;
+        }
+    }
+
+    /// <summary>
     /// Tears down the current mode, moves player to (300, 300), far outside the field view, and
     /// opens the battle window with bt_modeNumber 1.
     /// </summary>

@@ -12,7 +12,6 @@ namespace Game.Tests
         public void TotalsAddEnchantedGearWithItsEffectsAndPotions()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.weaponAttackMin = 10f;
             data.weaponAttackMax = 20f;
@@ -33,10 +32,10 @@ namespace Game.Tests
             Assert.Equal(0.1f, data.JangbiAttackSpeed, 4);
             Assert.Equal(2f, data.goldUp);
             Assert.Equal(3f, data.expUp);
-            Assert.Equal(37f, data.attackMin);
-            Assert.Equal(67f, data.attackMax);
-            Assert.Equal(7f, data.defense);
-            Assert.Equal(200f, data.max_hp);
+            Assert.Equal(39f, data.attackMin);
+            Assert.Equal(69f, data.attackMax);
+            Assert.Equal(8f, data.defense);
+            Assert.Equal(250f, data.max_hp);
             Assert.Equal(1.1f, data.attackSpeed, 4);
         }
 
@@ -44,7 +43,6 @@ namespace Game.Tests
         public void ExpLevelsTheHeroUpAndANewHeroStartsOverInTheGuild()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.gold = 300;
             data.exp_Current = 260;
@@ -53,8 +51,8 @@ namespace Game.Tests
             Assert.Equal(3, data.playerBestLevel);
             Assert.Equal(0, data.exp_Current);
             Assert.Equal(226, data.exp_Max);
-            Assert.Equal(16f, data.attackMin);
-            Assert.Equal(140f, data.max_hp);
+            Assert.Equal(18f, data.attackMin);
+            Assert.Equal(190f, data.max_hp);
 
             data.player_die = true;
             data.PortionHp = 50f;
@@ -64,8 +62,8 @@ namespace Game.Tests
             Assert.Equal(3, data.playerBestLevel);
             Assert.Equal(0, data.exp_Current);
             Assert.False(data.player_die);
-            Assert.Equal(100f, data.max_hp);
-            Assert.Equal(100f, data.playerCurrent_hp);
+            Assert.Equal(150f, data.max_hp);
+            Assert.Equal(150f, data.playerCurrent_hp);
             Assert.Equal(300, data.gold);
         }
 
@@ -73,7 +71,6 @@ namespace Game.Tests
         public void QuitSavesAndTheNextStartLoadsTheGame()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.gold = 1234;
             data.exp_Current = 150;
@@ -94,7 +91,7 @@ namespace Game.Tests
             Assert.Equal(9, data.S_Portion[4]);
             Assert.Equal("Rare Shield", data.shieldName);
             Assert.Equal(4f, data.shieldAddEffectCount[3]);
-            Assert.Equal(23f, data.attackMin);
+            Assert.Equal(25f, data.attackMin);
         }
 
         [Fact]

@@ -8,7 +8,6 @@ namespace Game.Tests
         // As ModeButton's battle entries do: the duel's objects on, the mode set, then the setting.
         static BattleManager Duel(Shell shell, int mode)
         {
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager.Instance.playerGuild = "Dawn";
             DataManager.Instance.playerName = "Aron";
             DataManager.Instance.shieldDefense = 5f;
@@ -26,6 +25,7 @@ namespace Game.Tests
         public void FightersWalkTradeHitsAndTheResultFollowsTheFlags()
         {
             Shell shell = Play.Start();
+            DataManager.Instance.playerGuild = string.Empty;
             shell.Run("open Battle_PlayerInsert");
             shell.Run("wait 0.1");
             Assert.Equal("등록용사 없음", Play.Text("InsertPlayerInfoText"));
@@ -78,18 +78,18 @@ namespace Game.Tests
         {
             Shell shell = Play.Start();
             BattleManager battle = Duel(shell, 1);
-            Assert.Equal(10f, battle.bt_attackMin);
-            Assert.Equal(2f, battle.bt_defense);
+            Assert.Equal(12f, battle.bt_attackMin);
+            Assert.Equal(3f, battle.bt_defense);
             Assert.Equal(battle.bt_attackMax, battle.bt_Enemy_attackMax);
             shell.Run("wait 0.1");
             Assert.Equal("[신체전투]", Play.Text("Battle_Name"));
 
             Duel(shell, 2);
-            Assert.Equal(30f, battle.bt_attackMin);
-            Assert.Equal(40f, battle.bt_attackMax);
-            Assert.Equal(7f, battle.bt_defense);
-            Assert.Equal(7f, battle.bt_Enemy_defense);
-            Assert.Equal(100f, battle.bt_Enemy_playerCurrent_hp);
+            Assert.Equal(32f, battle.bt_attackMin);
+            Assert.Equal(42f, battle.bt_attackMax);
+            Assert.Equal(8f, battle.bt_defense);
+            Assert.Equal(8f, battle.bt_Enemy_defense);
+            Assert.Equal(150f, battle.bt_Enemy_playerCurrent_hp);
             shell.Run("wait 0.1");
             Assert.Equal("[장비전투]", Play.Text("Battle_Name"));
         }

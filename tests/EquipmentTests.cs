@@ -9,7 +9,6 @@ namespace Game.Tests
     {
         static DataManager Hero(Shell shell)
         {
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.weaponName = "Rare Sword";
             data.weaponMaxLevel = 20;

@@ -22,6 +22,9 @@ namespace Game.Tests
         public static T Find<T>() where T : Component
             => PlayerLoop.SceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<T>()).FirstOrDefault();
 
+        /// <summary>The floating notices on screen now.</summary>
+        public static string[] Notices() => PlayerLoop.SceneObjects.Where(o => o.name == "MessageText(Clone)").Select(o => o.GetComponent<UnityEngine.UI.Text>().text).ToArray();
+
         public static string Text(string name) => Object(name).GetComponent<UnityEngine.UI.Text>().text;
 
         /// <summary>A scene object by name, or by "Parent/Name" where two share a name.</summary>

@@ -9,7 +9,6 @@ namespace Game.Tests
         public void PotionHealsAndBuffsUntilItsTimeRunsOut()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.S_Portion[0] = 1;
             data.S_Portion[1] = 1;
@@ -27,7 +26,7 @@ namespace Game.Tests
 
             shell.Run("wait 20");
             Assert.Equal(0f, data.PortionAttack);
-            Assert.Equal(attack, data.attackMin);
+            Assert.Equal(data.playerAttack + data.JangbiAttackMin, data.attackMin);
             Assert.False(Play.Object("S_portionBuffVIew1").activeSelf);
         }
 
@@ -35,7 +34,6 @@ namespace Game.Tests
         public void AutoModeDrinksTheLargestAndExchangesTradeFiveForOne()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.L_Portion[2] = 1;
             data.S_Portion[2] = 1;

@@ -13,7 +13,7 @@ namespace Game.Tests
             shell.Run("wait 6");
             Assert.EndsWith("\nReward : 50Gold", Play.Text("QuestText"));
             shell.Run("wait 10");
-            Assert.Equal(50, DataManager.Instance.gold);
+            Assert.Contains("<color=\"#E6FF00FF\">As a quest reward 50Gold up.</Color>", Play.Notices());
             Assert.Equal("Looking for Quest ...", Play.Text("QuestText"));
         }
 

@@ -11,7 +11,6 @@ namespace Game.Tests
         public void StatusScreenShowsFourStatRowsAndTierColours()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.playerName = "Aron";
             data.shieldName = "Rare Shield";
@@ -21,11 +20,11 @@ namespace Game.Tests
             shell.Run("open StatWindow");
             shell.Run("wait 0.1");
 
-            Assert.Equal(" Guild\n1th Hero Aron\nLEVEL 1", Play.Text("StatWindow/ProfileText"));
-            Assert.Equal("2", Play.Text("Basic_Text1"));
+            Assert.Equal(data.playerGuild + " Guild\n1th Hero Aron\nLEVEL 1", Play.Text("StatWindow/ProfileText"));
+            Assert.Equal("3", Play.Text("Basic_Text1"));
             Assert.Equal("10", Play.Text("Jangbi_Text1"));
             Assert.Equal("0", Play.Text("Portion_Text1"));
-            Assert.Equal("12", Play.Text("Total_Text1"));
+            Assert.Equal("13", Play.Text("Total_Text1"));
             Assert.True(Play.Object("Jangbi_Image1").activeSelf);
             Assert.Equal((Color)new Color32(0, 0, 255, 100), Play.Object("Jangbi_BG_Image1").GetComponent<Image>().color);
             Assert.False(Play.Object("Jangbi_Image0").activeSelf);
@@ -55,13 +54,12 @@ namespace Game.Tests
         public void TopStripShowsProfileAndSlotsInTierColours()
         {
             Shell shell = Play.Start();
-            shell.Run("click DataManager.PlayerStatStart");
             DataManager data = DataManager.Instance;
             data.weaponName = "Heroic Bow";
             data.weaponMaxLevel = 50;
             data.weaponImageNumber = 19;
             shell.Run("wait 0.1");
-            Assert.Equal("\n1th Hero \nLEVEL 1", Play.Text("JangbiTopPanel/ProfileText"));
+            Assert.Equal(data.playerGuild + "\n1th Hero " + data.playerName + "\nLEVEL 1", Play.Text("JangbiTopPanel/ProfileText"));
             GameObject strip = Play.Object("JangbiTopPanel");
             Assert.Same(ImageManager.Instance.Weapon[19], strip.transform.GetChild(1 + 7).GetComponent<Image>().sprite);
             Assert.Equal((Color)new Color32(227, 74, 116, 100), strip.transform.GetChild(1).GetComponent<Image>().color);

@@ -1,6 +1,6 @@
 // Stand-in for the character-animation package (Tallelio's DevCharacter family): a character knows
-// its weapon type and the clip it plays. An attack clip carries the hit event, which calls
-// AttackDamage on the controller above it. Art is a blank placeholder.
+// its weapon type and the clip it plays. An attack clip carries the hit event, 0.2 s into the clip,
+// which calls AttackDamage on the controller above it. Art is a blank placeholder.
 using UnityEngine;
 
 namespace Tallelio
@@ -18,7 +18,12 @@ public class DevCharacter : MonoBehaviour
     {
         playing = _anim;
         if (_anim.Contains("_attack") || _anim == "anim_melee_stab")
-            SendMessageUpwards("AttackDamage");
+            Invoke("Hit", 0.2f);
+    }
+
+    void Hit()
+    {
+        SendMessageUpwards("AttackDamage");
     }
 }
 
