@@ -9,27 +9,8 @@ namespace Host
     {
         static void MainScene()
         {
-            Make("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
             GameObject hud = Make("HUD");
-
-            GameObject data = Make("DataManager");
-            data.AddComponent<SaveData>();
-            DataManager dataManager = data.AddComponent<DataManager>();
-            dataManager.MessagePanel = Make("MessagePanel", hud);
-            dataManager.MessagePanel.SetActive(false);
-            dataManager.MessageBoxText = Make("MessageBoxText", dataManager.MessagePanel).AddComponent<Text>();
-            GameObject message = Prefab("Prefab/MessageText");
-            message.AddComponent<Text>();
-            message.AddComponent<Rigidbody2D>();
-            message.AddComponent<MessageText>();
-            dataManager.MessageText_Prefab = message;
-
-            SoundManager sound = Make("SoundManager").AddComponent<SoundManager>();
-            string[] sounds = { "button", "upgrade", "lose", "hit", "sword", "effect", "good", "typing", "Click", "BGM" };
-            sound.clips = new AudioClip[sounds.Length];
-            for (int i = 0; i < sounds.Length; i++) sound.clips[i] = new AudioClip { name = sounds[i] };
-            ImageManager images = Wire(Make("ImageManager").AddComponent<ImageManager>());
-            images.Weapon = Blanks(30);
+            DataManager dataManager = Managers(hud);
 
             GameObject bg = Make("BG");
             bg.AddComponent<SpriteRenderer>();
@@ -75,12 +56,43 @@ namespace Host
             damageText.AddComponent<Damage_Text>();
             Duel(hud, damageText);
 
+            Field(hud, damageText);
             StoryManager story = Make("StoryPanel", hud).AddComponent<StoryManager>();
             story.StartPanel = Make("StartPanel", hud);
+            story.GameManager = Named("GameManager");
             Wire(story).gameObject.SetActive(false);
 
-            Field(hud, damageText);
-            story.GameManager = Named("GameManager");
+            Ranking ranking = Make("RankingPanel", hud).AddComponent<Ranking>();
+            ranking.Rank_GuildName = new Text[30];
+            ranking.Rank_Score = new Text[30];
+            Wire(ranking, 5).gameObject.SetActive(false);
+            Named("GameManager").GetComponent<ViewManager>().Windows = new[] { "StatWindow", "JangbiTotalView", "JangbiWindow", "JangbiViewWindow", "GanghwaView", "RankingPanel" }.Select(Named).ToArray();
+            OfferWall(hud);
+        }
+
+        // The camera and the managers every scene of the game holds: data, messages, sound, images.
+        static DataManager Managers(GameObject hud)
+        {
+            Make("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+            GameObject data = Make("DataManager");
+            data.AddComponent<SaveData>();
+            DataManager dataManager = data.AddComponent<DataManager>();
+            dataManager.MessagePanel = Make("MessagePanel", hud);
+            dataManager.MessagePanel.SetActive(false);
+            dataManager.MessageBoxText = Make("MessageBoxText", dataManager.MessagePanel).AddComponent<Text>();
+            GameObject message = Prefab("Prefab/MessageText");
+            message.AddComponent<Text>();
+            message.AddComponent<Rigidbody2D>();
+            message.AddComponent<MessageText>();
+            dataManager.MessageText_Prefab = message;
+
+            SoundManager sound = Make("SoundManager").AddComponent<SoundManager>();
+            string[] sounds = { "button", "upgrade", "lose", "hit", "sword", "effect", "good", "typing", "Click", "BGM" };
+            sound.clips = new AudioClip[sounds.Length];
+            for (int i = 0; i < sounds.Length; i++) sound.clips[i] = new AudioClip { name = sounds[i] };
+            ImageManager images = Wire(Make("ImageManager").AddComponent<ImageManager>());
+            images.Weapon = Blanks(30);
+            return dataManager;
         }
 
         static GameObject Named(string name) => PlayerLoop.SceneObjects.First(o => o.name == name);
@@ -154,7 +166,35 @@ namespace Host
             mode.Mode_Panel.SetActive(false);
 
             view.BattleWindow = Named("Battle_PlayerInsert");
-            view.Windows = new[] { "StatWindow", "JangbiTotalView", "JangbiWindow", "JangbiViewWindow", "GanghwaView" }.Select(Named).ToArray();
+        }
+
+        // The app-install offer wall: CPI and its window of icons, names and buttons (a button is
+        // named "Button" until an offer takes it).
+        static CPI OfferWall(GameObject hud)
+        {
+            CPI cpi = Make("CPI").AddComponent<CPI>();
+            cpi.cpi_Windows = Make("CPIWindow", hud);
+            cpi.gameIcon = new GameObject[5];
+            cpi.gameName = new Text[5];
+            cpi.gameButton = new GameObject[5];
+            for (int i = 0; i < 5; i++)
+            {
+                cpi.gameIcon[i] = Make("gameIcon" + i, cpi.cpi_Windows);
+                cpi.gameIcon[i].AddComponent<Image>();
+                cpi.gameName[i] = Make("gameName" + i, cpi.cpi_Windows).AddComponent<Text>();
+                cpi.gameButton[i] = Make("Button", cpi.cpi_Windows);
+                cpi.gameButton[i].AddComponent<Image>();
+            }
+            cpi.cpi_Windows.SetActive(false);
+            return cpi;
+        }
+
+        // CPI with the sample script that lists the offers and reports the first one's install.
+        static void CpiTestScene()
+        {
+            Managers(Make("HUD"));
+            OfferWall(Named("HUD")).cpi_Windows.SetActive(true);
+            Make("TestScene").AddComponent<TestScene>();
         }
 
         // An enemy prefab: the script, tagged Enemy, with its idle and attack motions.

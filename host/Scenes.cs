@@ -18,7 +18,8 @@ namespace Host
             {
                 "main" => MainScene,
                 "tween" => TweenScene,
-                _ => throw new ArgumentException("no scene " + name + " (main, tween)"),
+                "cpitest" => CpiTestScene,
+                _ => throw new ArgumentException("no scene " + name + " (main, tween, cpitest)"),
             };
             PlayerLoop.Load(build);
         }

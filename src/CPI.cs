@@ -122,7 +122,7 @@ public class CPI : MonoBehaviour {
     }
 
     IEnumerator IE_InstallApp(CPIData data) {
-        string url = string.Format("http://cpi.example/GetList.php?Type=SetPoint&ID={0}&MyPackage={1}&User={2}&Package={3}", cpi_id, my_package_id, user_id, install_package_id);
+        string url = string.Format("http://cpi.example/GetList.php?Type=SetPoint&ID={0}&MyPackage={1}&User={2}&Package={3}", cpi_id, my_package_id, user_id, data.Package);
         WWW www = new WWW(url);
         yield return www;
         if (www.isDone) {

@@ -19,6 +19,33 @@ namespace Game.Tests
             return new Shell(scene);
         }
 
+        static StandInServer server;
+
+        /// <summary>The stand-in server on a loopback port, with the game's hosts redirected to it.</summary>
+        public static StandInServer Server
+        {
+            get
+            {
+                if (server == null)
+                {
+                    server = new StandInServer(5181);
+                    System.Environment.SetEnvironmentVariable("WWW_REDIRECT", "http://127.0.0.1:5181");
+                }
+                return server;
+            }
+        }
+
+        /// <summary>What the game prints to the console (Debug.Log, Application.OpenURL) while `play` runs.</summary>
+        public static string Console(System.Action play)
+        {
+            var output = new System.IO.StringWriter();
+            System.IO.TextWriter console = System.Console.Out;
+            System.Console.SetOut(output);
+            try { play(); }
+            finally { System.Console.SetOut(console); }
+            return output.ToString();
+        }
+
         public static T Find<T>() where T : Component
             => PlayerLoop.SceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<T>()).FirstOrDefault();
 
