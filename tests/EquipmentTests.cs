@@ -157,8 +157,7 @@ namespace Game.Tests
             shell.Run("click GachaManager.Gacha_Button");
             Assert.Equal(3, data.dia);
             Assert.True(Play.Object("Box").activeSelf);
-            string[] names = { data.Inven_weaponName, data.Inven_shieldName, data.Inven_armorName, data.Inven_shoesName, data.Inven_ringName, data.Inven_amuletName, data.Inven_ring2Name };
-            string drawn = names[Play.Find<GachaManager>().tempList];
+            string drawn = Play.Drawn();
             Assert.NotEqual(string.Empty, drawn);
             shell.Run("click GachaManager.Box_Open");
             Assert.True(Play.Object("BoxOpen").activeSelf);
@@ -179,8 +178,7 @@ namespace Game.Tests
             DataManager data = Hero(shell);
             data.Inven_weaponName = string.Empty;
             shell.Run("click DataManager.Jangbi_random");
-            string[] names = { data.Inven_weaponName, data.Inven_shieldName, data.Inven_armorName, data.Inven_shoesName, data.Inven_ringName, data.Inven_amuletName, data.Inven_ring2Name };
-            Assert.NotEqual(string.Empty, names[Play.Find<GachaManager>().tempList]);
+            Assert.NotEqual(string.Empty, Play.Drawn());
             Assert.Equal(0, data.dia);
         }
     }

@@ -7,8 +7,6 @@ namespace Game.Tests
 {
     public class FieldTests
     {
-        static int Enemies => GameObject.FindGameObjectsWithTag("Enemy").Length;
-
         [Fact]
         public void HeroFightsTheWavesByItselfLevelsUpAndMeetsTheBossAtStageFive()
         {
@@ -16,7 +14,7 @@ namespace Game.Tests
             DataManager data = DataManager.Instance;
             Assert.Equal(1, data.playerLevel);
             Assert.NotEqual(string.Empty, data.playerName);
-            Assert.Equal(3, Enemies);
+            Assert.Equal(3, Play.Enemies);
             shell.Run("wait 1");
             Assert.Contains("Lv 1 Mouse", shell.Run("show"));
             Assert.Contains("Lv 1 " + data.playerName, shell.Run("show"));
@@ -58,7 +56,7 @@ namespace Game.Tests
             Assert.NotEqual(string.Empty, data.playerName);
             shell.Run("wait 4");
             Assert.Equal(-4f, worker.position.x);
-            Assert.True(Enemies > 0);
+            Assert.True(Play.Enemies > 0);
             Assert.True(data.totalKillMob > 0 || Play.Object("Player").transform.position.x > -2.5f);
         }
 

@@ -6,8 +6,6 @@ namespace Game.Tests
 {
     public class ModeTests
     {
-        static int Enemies => GameObject.FindGameObjectsWithTag("Enemy").Length;
-
         [Fact]
         public void ModePanelShowsTicketsAndEntriesRefuseOrSpendOne()
         {
@@ -58,8 +56,7 @@ namespace Game.Tests
             Assert.Equal(2, data.BossReidStage);
             Assert.Equal(1, data.portionTopTicket);
             Assert.Equal(1, data.jangbiTopTicket);
-            string[] names = { data.Inven_weaponName, data.Inven_shieldName, data.Inven_armorName, data.Inven_shoesName, data.Inven_ringName, data.Inven_amuletName, data.Inven_ring2Name };
-            Assert.NotEqual(string.Empty, names[Play.Find<GachaManager>().tempList]);
+            Assert.NotEqual(string.Empty, Play.Drawn());
 
             data.AutoBossMode = 1;
             data.playerCurrent_hp = 1f;
@@ -93,7 +90,7 @@ namespace Game.Tests
             Assert.True(data.player_TopDie);
             shell.Run("wait 2.1");
             Assert.Equal("3floor", Play.Text("StageResultText"));
-            Assert.Equal(0, Enemies);
+            Assert.Equal(0, Play.Enemies);
             Assert.StartsWith("Gold : " + (3 * 37 * data.playerLevel).ToString("n0") + "\nEnchant Rune : ", Play.Text("TopChallengeResult/RewardText"));
             Assert.True(data.gold >= gold + 3 * 37 * data.playerLevel);
             Assert.InRange(data.rune, 6, 8);
@@ -126,7 +123,7 @@ namespace Game.Tests
             Assert.True(Play.Object("Battle_PlayerInsert").activeSelf);
             Assert.False(Play.Object("BG").activeSelf);
             shell.Run("wait 3");
-            Assert.Equal(0, Enemies);
+            Assert.Equal(0, Play.Enemies);
             Assert.True(BattleManager.Instance.bt_playerCurrent_hp < BattleManager.Instance.bt_max_hp);
 
             shell.Run("click ModeButton.fieldReid_Button");
@@ -134,7 +131,7 @@ namespace Game.Tests
             Assert.False(Play.Object("Battle_Player").activeSelf);
             Assert.True(Play.Object("BG").activeSelf);
             shell.Run("wait 0.5");
-            Assert.Equal(3, Enemies);
+            Assert.Equal(3, Play.Enemies);
         }
     }
 }

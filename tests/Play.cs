@@ -46,6 +46,16 @@ namespace Game.Tests
             return output.ToString();
         }
 
+        public static int Enemies => GameObject.FindGameObjectsWithTag("Enemy").Length;
+
+        /// <summary>The name of the inventory item the last draw (gem or field drop) rolled.</summary>
+        public static string Drawn()
+        {
+            DataManager d = DataManager.Instance;
+            string[] names = { d.Inven_weaponName, d.Inven_shieldName, d.Inven_armorName, d.Inven_shoesName, d.Inven_ringName, d.Inven_amuletName, d.Inven_ring2Name };
+            return names[Find<GachaManager>().tempList];
+        }
+
         public static T Find<T>() where T : Component
             => PlayerLoop.SceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<T>()).FirstOrDefault();
 

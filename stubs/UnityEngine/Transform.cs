@@ -27,7 +27,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles => rotation.eulerAngles;
-        public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
 
         public void SetParent(Transform p)
