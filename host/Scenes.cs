@@ -71,7 +71,7 @@ namespace Host
                 o.SetActive(false);
                 return o;
             }
-            return type == typeof(Transform) ? o.transform : o.AddComponent(type);
+            return o.AddComponent(type);
         }
 
         static Sprite[] Blanks(int count)

@@ -51,7 +51,7 @@ namespace Host
             return output.ToString();
         }
 
-        public static void Wait(float seconds)
+        static void Wait(float seconds)
         {
             for (int i = (int)Math.Round(seconds / FrameSeconds); i > 0; i--) PlayerLoop.Step(FrameSeconds);
         }
