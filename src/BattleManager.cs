@@ -138,12 +138,19 @@ public class BattleManager : MonoBehaviour
         Player.transform.position = new Vector3(-2f, 2.6f, 0);
         EnemyPlayer.transform.position = new Vector3(2f, 2.6f, 0);
         ResultPanel.SetActive(false);
+        // A duel left mid-fight stopped both loops with Attack_CoOn still set.
+        Player.StopCoroutine("Attack");
+        EnemyPlayer.StopCoroutine("Attack");
+        Player.Attack_CoOn = false;
+        EnemyPlayer.Attack_CoOn = false;
         Player.Attack_Start();
         EnemyPlayer.Attack_Start();
     }
 
+    /// <summary>Opened at each death, so a second death in the same duel reads both flags again.</summary>
     public void Battle_ResultView()
     {
+        ResultPanel.SetActive(false);
         ResultPanel.SetActive(true);
     }
 }

@@ -48,7 +48,28 @@ namespace Game.Tests
 
             shell.Run("wait 60");
             Assert.True(battle.bt_playerDie || battle.bt_Enemy_PlayerDie);
-            Assert.Equal(battle.bt_playerDie ? "패배" : "승리", Play.Text("WinLoseResultText"));
+            Assert.Equal(battle.bt_playerDie && battle.bt_Enemy_PlayerDie ? "무승부" : battle.bt_playerDie ? "패배" : "승리", Play.Text("WinLoseResultText"));
+        }
+
+        [Fact]
+        public void ADuelLeftMidFightStartsAfreshAndADoubleKnockOutIsADraw()
+        {
+            Shell shell = Play.Start();
+            shell.Run("click ModeButton.BasicBattleMode");
+            shell.Run("wait 5");
+            shell.Run("click ModeButton.fieldReid_Button");
+            shell.Run("wait 1");
+            shell.Run("click ModeButton.JangbiBattleMode");
+            shell.Run("wait 4");
+            Assert.True(Play.Object("BT_Player").transform.position.x > -2f);
+
+            // The mirrored fighters swing in the same frames: with no miss, their next hits fell both.
+            BattleManager battle = BattleManager.Instance;
+            battle.bt_miss = battle.bt_Enemy_miss = 100f;
+            battle.bt_playerCurrent_hp = battle.bt_Enemy_playerCurrent_hp = 1f;
+            shell.Run("wait 3");
+            Assert.True(battle.bt_playerDie && battle.bt_Enemy_PlayerDie);
+            Assert.Equal("무승부", Play.Text("WinLoseResultText"));
         }
 
         [Fact]
