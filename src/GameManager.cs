@@ -103,6 +103,9 @@ public class GameManager : MonoBehaviour
     IEnumerator BossReid()
     {
         BossReid_CoOn = true;
+        // 탑에서 바로 들어오면 탑의 사망 표시를 지우고 용사를 다시 싸우게 함
+        DataManager.Instance.player_TopDie = false;
+        player.GetComponent<PlayerMoveNew>().Attack_Start();
         DataManager.Instance.BossReidStage = 1;
         while (DataManager.Instance.ModeNumber == 1)
         {
@@ -140,6 +143,7 @@ public class GameManager : MonoBehaviour
         PortionTop_CoOn = mode == 2;
         JangbiTop_CoOn = mode == 3;
         DataManager.Instance.player_TopDie = false;
+        player.GetComponent<PlayerMoveNew>().Attack_Start();
         if (mode == 2)
             DataManager.Instance.PortionTopStage = 1;
         else

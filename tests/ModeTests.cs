@@ -112,6 +112,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ATowerOrRaidEnteredRightAfterATowerDeathFightsAndPaysOnlyForKills()
+        {
+            Shell shell = Play.Start();
+            DataManager data = DataManager.Instance;
+            data.portionTopTicket = 1;
+            data.jangbiTopTicket = 1;
+            data.bossRiedTicket = 1;
+            shell.Run("click ModeButton.PortionTop_Button");
+            shell.Run("click PlayerMoveNew.Die");
+            shell.Run("wait 2.1");
+            shell.Run("close TopChallengeResult");
+
+            data.playerAttack = 100000f;
+            shell.Run("click ModeButton.JangbiTop_Button");
+            for (int i = 0; i < 20 && data.JangbiTopStage < 3; i++) shell.Run("wait 0.5");
+            Assert.Equal(3, data.JangbiTopStage);
+            shell.Run("click PlayerMoveNew.Die");
+            shell.Run("wait 2.1");
+            shell.Run("close TopChallengeResult");
+
+            data.playerAttack = 12f;
+            shell.Run("click ModeButton.BossReid_Button");
+            shell.Run("wait 5");
+            Assert.Equal(1, data.BossReidStage);
+            Assert.Equal(0, data.portionTopTicket + data.jangbiTopTicket);
+            EnemyFSM boss = GameObject.FindGameObjectWithTag("Enemy").GetComponent<EnemyFSM>();
+            Assert.True(boss.enemyCurrent_hp < boss.enemyMax_hp);
+        }
+
+        [Fact]
         public void DuelEntriesLeaveTheFieldAndFieldButtonComesBack()
         {
             Shell shell = Play.Start();

@@ -129,12 +129,17 @@ namespace UnityEngine
             Time.deltaTime = seconds * Time.timeScale;
             Time.time += Time.deltaTime;
 
-            foreach (MonoBehaviour b in Live())
-                if (!b.started)
-                {
-                    b.started = true;
-                    Send(b, "Start");
-                }
+            // Scripts made during a Start start in the same frame, before any Update.
+            for (bool fresh = true; fresh;)
+            {
+                fresh = false;
+                foreach (MonoBehaviour b in Live())
+                    if (!b.started)
+                    {
+                        fresh = b.started = true;
+                        Send(b, "Start");
+                    }
+            }
             foreach (MonoBehaviour b in Live())
                 if (b.started) Send(b, "Update");
 
