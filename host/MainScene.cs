@@ -12,18 +12,20 @@ namespace Host
             GameObject hud = Make("HUD");
             DataManager dataManager = Managers(hud);
 
+            // Each background starts on its first frame.
             GameObject bg = Make("BG");
-            bg.AddComponent<SpriteRenderer>();
             bg.AddComponent<BG_Manager>().BG_sprite = Blanks(10);
+            bg.AddComponent<SpriteRenderer>().sprite = bg.GetComponent<BG_Manager>().BG_sprite[0];
             GameObject topBg = Make("TopBG");
-            topBg.AddComponent<SpriteRenderer>();
             topBg.AddComponent<TopBGManager>().BG_sprite = Blanks(8);
+            topBg.AddComponent<SpriteRenderer>().sprite = topBg.GetComponent<TopBGManager>().BG_sprite[0];
 
             Wire(Make("JangbiTopPanel", hud).AddComponent<JangbiTopPanel>());
             QuestManager quest = Make("QuestPanel", hud).AddComponent<QuestManager>();
             quest.QuestUpgradeButton = Make("QuestUpgradeButton", quest.gameObject);
             Wire(quest);
-            Wire(Make("PortionPanel", hud).AddComponent<Portion_Button>());
+            // The potion timer bars start empty: no buff runs yet.
+            foreach (Image bar in Wire(Make("PortionPanel", hud).AddComponent<Portion_Button>()).portionCountImage) bar.fillAmount = 0f;
 
             StatWindow stat = Make("StatWindow", hud).AddComponent<StatWindow>();
             stat.Basic_Text = new Text[6];
@@ -59,6 +61,8 @@ namespace Host
             Field(hud, damageText);
             StoryManager story = Make("StoryPanel", hud).AddComponent<StoryManager>();
             story.StartPanel = Make("StartPanel", hud);
+            story.TutorialPanel = Make("TutorialPanel", hud);
+            story.TutorialPanel.SetActive(false);
             story.GameManager = Named("GameManager");
             Wire(story).gameObject.SetActive(false);
 

@@ -14,7 +14,12 @@ namespace Host
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                Console.Write(shell.Run(line));
+                // A typed command with a wrong argument is refused, as a misplaced tap does nothing.
+                try { Console.Write(shell.Run(line)); }
+                catch (Exception e) when (e is FormatException || e is ArgumentException || e is OverflowException)
+                {
+                    Console.WriteLine("Error: " + line + ": " + e.Message);
+                }
                 if (shell.Quit) break;
             }
             return 0;

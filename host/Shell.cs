@@ -85,6 +85,7 @@ namespace Host
         {
             if (type == typeof(GameObject)) return Object(text, output);
             if (type == typeof(int)) return int.Parse(text, CultureInfo.InvariantCulture);
+            if (type == typeof(float)) return float.Parse(text, CultureInfo.InvariantCulture);
             return text;
         }
 

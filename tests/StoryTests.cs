@@ -22,7 +22,7 @@ namespace Game.Tests
             shell.Run("wait 0.5");
             Assert.Equal("Howev", Play.Text("storyText"));
             shell.Run("click StoryManager.Skip_button");
-            Assert.True(Play.Object("TutorialPanel").activeSelf);
+            Assert.True(Play.Object("TutorialPanel").activeInHierarchy);
             Assert.False(Play.Object("StoryPanel").activeSelf);
         }
     }

@@ -72,7 +72,9 @@ public sealed class StandInServer : IDisposable
         {
             string package = request.QueryString["Package"] ?? "";
             lock (Points) Points.Add(package);
-            return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(new { Result = 1, Success = true, Package = package }));
+            // The offer's own Result; a package that the list does not offer earns nothing.
+            JsonNode offer = JsonNode.Parse(Data("offers.json"))["list"].AsArray().FirstOrDefault(o => (string)o["Package"] == package);
+            return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(new { Result = offer == null ? 0 : (int)offer["Result"], Success = offer != null, Package = package }));
         }
         if (path[0] == "icon")
             return BlankPng(64, 64);
