@@ -399,8 +399,8 @@ public class Battle_EnemyPlayerMove : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Guards against running two attack loops at once. Attack_CoOn is cleared only when the loop
-	/// ends on a death.
+	/// Guards against running two attack loops at once. Attack_CoOn is cleared when the loop
+	/// ends on a death, and by BattleManager.Battle_Setting for a fresh duel.
 	/// </summary>
 	public void Attack_Start()
 	{
