@@ -19,7 +19,6 @@ namespace Host
 
         public Shell(string scene)
         {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             Scenes.Build(scene);
             PlayerLoop.Step(FrameSeconds);
         }

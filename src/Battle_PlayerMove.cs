@@ -304,13 +304,13 @@ public class Battle_PlayerMove : MonoBehaviour
     public void DamageC()
     {
         float damageResult = 0;
-        // Miss chance is (playerLevel + 50 - (enemyLevel + bt_miss)) / 500; with equal levels and
+        // Miss chance is (playerLevel + 50 - (enemyLevel - bt_miss)) / 500; with equal levels and
         // bt_miss 0 that is 50/500 = 10%. A negative result never misses.
-        if (Random.Range(0.0f, 1.0f) < (BattleManager.Instance.bt_playerLevel + 50f - (BattleManager.Instance.bt_Enemy_playerLevel + BattleManager.Instance.bt_miss)) / 500f)
+        if (Random.Range(0.0f, 1.0f) < (BattleManager.Instance.bt_playerLevel + 50f - (BattleManager.Instance.bt_Enemy_playerLevel - BattleManager.Instance.bt_miss)) / 500f)
         {
             damageResult = 0;
         }
-        else if (Random.Range(0.0f, 1.0f) < (BattleManager.Instance.bt_Enemy_playerLevel + 50f - (BattleManager.Instance.bt_playerLevel + BattleManager.Instance.bt_Enemy_critical_per)) / 1200f)
+        else if (Random.Range(0.0f, 1.0f) < (BattleManager.Instance.bt_Enemy_playerLevel + 50f - (BattleManager.Instance.bt_playerLevel - BattleManager.Instance.bt_Enemy_critical_per)) / 1200f)
         {
             SoundManager.Instance.PlaySound("hit");
             SoundManager.Instance.PlaySound("hit");

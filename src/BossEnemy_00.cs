@@ -7,6 +7,7 @@ public class BossEnemy_00 : EnemyFSM
 {
     void Awake()
     {
+        base.Awake();
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
         EnemyLevelPointArray[2] = 0;
@@ -19,8 +20,8 @@ public class BossEnemy_00 : EnemyFSM
         if (DataManager.Instance.ModeNumber == 0)
         {
             // The stage index is (stageFirst-1)*5 + stageSecond; for example 9-3 gives 43, and the
-            // level bonus is 43/43 = 1.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            // level bonus is (43-1)/42 = 1.
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
 
             if (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43 != 0)
             {
@@ -50,7 +51,7 @@ public class BossEnemy_00 : EnemyFSM
         {
             // In raid mode BossReidStage is used directly as the index, with the same 43 and 42
             // divisors.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
 
             if (DataManager.Instance.BossReidStage / 43 != 0)
             {

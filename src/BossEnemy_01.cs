@@ -7,6 +7,7 @@ public class BossEnemy_01 : EnemyFSM
 {
     void Awake()
     {
+        base.Awake();
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
         EnemyLevelPointArray[2] = 0;
@@ -19,8 +20,8 @@ public class BossEnemy_01 : EnemyFSM
         if (DataManager.Instance.ModeNumber == 0)
         {
             // Stage index (stageFirst-1)*5 + stageSecond; 43 and above gives a level bonus of
-            // index/43.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            // (index-1)/42.
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
 
             if (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43 != 0)
             {
@@ -48,7 +49,7 @@ public class BossEnemy_01 : EnemyFSM
         else if (DataManager.Instance.ModeNumber == 1)
         {
             // The raid level replaces the stage index here.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
 
             if (DataManager.Instance.BossReidStage / 43 != 0)
             {

@@ -7,6 +7,7 @@ public class BossEnemy_02 : EnemyFSM
 {
     void Awake()
     {
+        base.Awake();
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
         EnemyLevelPointArray[2] = 0;
@@ -19,7 +20,7 @@ public class BossEnemy_02 : EnemyFSM
         if (DataManager.Instance.ModeNumber == 0)
         {
             // For example, stage 9-3 gives index 43 and a level bonus of 1.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
 
             if (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43 != 0)
             {
@@ -47,7 +48,7 @@ public class BossEnemy_02 : EnemyFSM
         else if (DataManager.Instance.ModeNumber == 1)
         {
             // In raid mode BossReidStage is used as the index.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
 
             if (DataManager.Instance.BossReidStage / 43 != 0)
             {

@@ -7,6 +7,7 @@ public class BossEnemy_05 : EnemyFSM
 {
     private void Awake()
     {
+        base.Awake();
         // The loop adds onto these slots, so they are zeroed first. Any other mode keeps them zero
         // and leaves EnemyLevelPoint as it was.
         EnemyLevelPointArray[0] = 0;
@@ -20,7 +21,7 @@ public class BossEnemy_05 : EnemyFSM
         {
             // Stage index s = (stageFirst - 1) * 5 + stageSecond. Stage 9-3 gives s = 43 and level
             // +1.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             // Below s = 43 no stat bonus applies.
             if (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43 != 0)
             {
@@ -48,7 +49,7 @@ public class BossEnemy_05 : EnemyFSM
         else if (DataManager.Instance.ModeNumber == 1)//재도전
         {
             // Same rule, with BossReidStage as s.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if (DataManager.Instance.BossReidStage / 43 != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage - 1) / 42; i++)

@@ -7,6 +7,7 @@ using UnityEngine;
 public class BossEnemy_17 : EnemyFSM {
 
     private void Awake() {
+        base.Awake();
 
         // The loops below only add to these entries, so they must start at zero.
         EnemyLevelPointArray[0] = 0;
@@ -20,7 +21,7 @@ public class BossEnemy_17 : EnemyFSM {
         if (DataManager.Instance.ModeNumber == 0) {
             // Progress counts five stageSecond steps per stageFirst. Stage 9-3 gives 8*5+3 = 43,
             // so the level bonus is 1; below 43 it is 0.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43 != 0) {
                 // At progress 43 this runs once: attack 690-1 = 689, max HP 6899, exp and gold
                 // 122.
@@ -45,7 +46,7 @@ public class BossEnemy_17 : EnemyFSM {
             }
         } else if (DataManager.Instance.ModeNumber == 1) {
             // Raid mode uses BossReidStage alone. Any other mode keeps every stat bonus at zero.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if (DataManager.Instance.BossReidStage / 43 != 0) {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage - 1) / 42; i++) {
                     EnemyLevelPointArray[0] += 690;

@@ -8,6 +8,7 @@ public class BossEnemy_20 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         // Reset so the += steps below start from zero.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
@@ -21,10 +22,10 @@ public class BossEnemy_20 : EnemyFSM
         {
             // n = (stageFirst - 1) * 5 + stageSecond. Stages 9 and 3 give n = 43, the first n with
             // a level bonus.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
-                // Steps use (n - 1) / 42, not n / 43, so n = 85 gives level +1 but two steps.
+                // Steps use (n - 1) / 42, as the level does, so n = 85 gives level +2 and two steps.
                 for (int i = 0; i < (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond)-1) / 42; i++)
                 {
                     EnemyLevelPointArray[0] += 690;
@@ -48,7 +49,7 @@ public class BossEnemy_20 : EnemyFSM
         else if (DataManager.Instance.ModeNumber == 1)
         {
             // Any ModeNumber other than 0 or 1 leaves all bonuses at zero.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage -1)/ 42; i++)

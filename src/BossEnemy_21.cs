@@ -8,6 +8,7 @@ public class BossEnemy_21 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         // Slots 0-6 hold the attack, defence, miss, critical, HP, exp and gold bonuses, in the
         // order they are added below.
         EnemyLevelPointArray[0] = 0;
@@ -20,7 +21,7 @@ public class BossEnemy_21 : EnemyFSM
 
         if (DataManager.Instance.ModeNumber == 0)
         {
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             // Below n = 43 the block is skipped, so all bonuses stay 0 rather than -1.
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
@@ -49,7 +50,7 @@ public class BossEnemy_21 : EnemyFSM
         else if (DataManager.Instance.ModeNumber == 1)
         {
             // Raid mode uses BossReidStage as n directly, with the same 43 and 42 divisors.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage-1) / 42; i++)

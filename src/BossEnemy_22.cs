@@ -8,6 +8,7 @@ public class BossEnemy_22 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
         EnemyLevelPointArray[2] = 0;
@@ -20,7 +21,7 @@ public class BossEnemy_22 : EnemyFSM
         {
             // Integer division: stages 9 and 2 give n = 42 and a level bonus of 0, while stages 9
             // and 3 give n = 43 and a bonus of 1.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
                 // The step count is (n - 1) / 42: 1 for n = 43 to 84, and 2 from 85.
@@ -47,7 +48,7 @@ public class BossEnemy_22 : EnemyFSM
         }
         else if (DataManager.Instance.ModeNumber == 1)
         {
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage-1) / 42; i++)

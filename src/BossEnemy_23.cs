@@ -9,6 +9,7 @@ public class BossEnemy_23 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         // Zeroed on every Awake so bonuses never carry over from earlier contents of the array.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
@@ -22,10 +23,10 @@ public class BossEnemy_23 : EnemyFSM
         {
             // n counts five sub-stages per first stage. Stages 1 and 1 give n = 1, and bonuses
             // begin at n = 43.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
-                // At n = 127 this runs three times, giving level +2, attack +2069 and HP +20699
+                // At n = 127 this runs three times, giving level +3, attack +2069 and HP +20699
                 // after the final -1.
                 for (int i = 0; i < (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond)-1) / 42; i++)
                 {
@@ -50,7 +51,7 @@ public class BossEnemy_23 : EnemyFSM
         {
             // Any ModeNumber other than 0 or 1 leaves EnemyLevelPoint as it was and every stat
             // bonus at zero.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage-1) / 42; i++)

@@ -8,6 +8,7 @@ public class BossEnemy_24 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         // Slot order: attack, defence, miss, critical, max HP, exp, gold.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
@@ -19,13 +20,13 @@ public class BossEnemy_24 : EnemyFSM
 
         if (DataManager.Instance.ModeNumber == 0)
         {
-            // The level bonus is n / 43, with n = (stageFirst - 1) * 5 + stageSecond. n = 86 gives
-            // +2.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            // The level bonus is (n - 1) / 42, with n = (stageFirst - 1) * 5 + stageSecond. n = 86
+            // gives +2.
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
-                // Divides by 42, not 43, so at n = 85 the level bonus is 1 while stats take two
-                // steps (attack +1379).
+                // Divides by 42, as the level does, so at n = 85 the level bonus is 2 and stats take
+                // two steps (attack +1379).
                 for (int i = 0; i < (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond)-1) / 42; i++)
                 {
                     EnemyLevelPointArray[0] += 690;
@@ -50,7 +51,7 @@ public class BossEnemy_24 : EnemyFSM
         {
             // Raid mode: BossReidStage 43 gives level +1 and one step, the same as normal stage n
             // = 43.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage -1)/ 42; i++)

@@ -8,6 +8,7 @@ public class BossEnemy_25 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
         EnemyLevelPointArray[2] = 0;
@@ -19,7 +20,7 @@ public class BossEnemy_25 : EnemyFSM
         if (DataManager.Instance.ModeNumber == 0)
         {
             // For stages 1 and 1, n is 1. The bonus stays 0 through n = 42.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
                 // Each step adds attack 690, defence 360, miss 270, critical 180, HP 6900, and exp
@@ -48,7 +49,7 @@ public class BossEnemy_25 : EnemyFSM
         {
             // The raid bonus comes from BossReidStage alone. stageFirst and stageSecond are not
             // read in this branch.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage-1) / 42; i++)

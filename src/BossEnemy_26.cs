@@ -8,6 +8,7 @@ public class BossEnemy_26 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         // Cleared before summing so each Awake starts from zero.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
@@ -19,8 +20,8 @@ public class BossEnemy_26 : EnemyFSM
 
         if (DataManager.Instance.ModeNumber == 0)
         {
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
-            // The level bonus and this test share n / 43, so both turn on together at n = 43.
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
+            // The level bonus and this test both turn on at n = 43.
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
                 // (n - 1) / 42 steps: 1 up to n = 84, 2 up to 126, and 3 from 127.
@@ -46,10 +47,10 @@ public class BossEnemy_26 : EnemyFSM
         }
         else if (DataManager.Instance.ModeNumber == 1)
         {
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
-                // Raid mode uses the same divisors. BossReidStage 85 gives level +1 and HP +13799.
+                // Raid mode uses the same divisors. BossReidStage 85 gives level +2 and HP +13799.
                 for (int i = 0; i < (DataManager.Instance.BossReidStage-1) / 42; i++)
                 {
                     EnemyLevelPointArray[0] += 690;

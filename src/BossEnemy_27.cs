@@ -8,6 +8,7 @@ public class BossEnemy_27 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         // Must run before the steps below, which only add.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
@@ -20,7 +21,7 @@ public class BossEnemy_27 : EnemyFSM
         if (DataManager.Instance.ModeNumber == 0)
         {
             // n = (stageFirst - 1) * 5 + stageSecond. Stages 18 and 5 give n = 90 and level +2.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if ((((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43) != 0)
             {
                 // At n = 90 this adds two steps: attack 1379, defence 719 and HP 13799.
@@ -46,7 +47,7 @@ public class BossEnemy_27 : EnemyFSM
         else if (DataManager.Instance.ModeNumber == 1)
         {
             // Raid mode reads only BossReidStage. Other ModeNumber values add nothing.
-            EnemyLevelPoint = DataManager.Instance.BossReidStage / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if ((DataManager.Instance.BossReidStage / 43) != 0)
             {
                 for (int i = 0; i < (DataManager.Instance.BossReidStage-1) / 42; i++)

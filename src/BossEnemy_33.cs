@@ -12,6 +12,7 @@ public class BossEnemy_33 : EnemyFSM
     /// </summary>
     void Awake()
     {
+        base.Awake();
         // The bonuses below are summed with +=, so every slot starts at zero.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;
@@ -26,7 +27,7 @@ public class BossEnemy_33 : EnemyFSM
         {
             // The progress index counts five sub-stages per stage. stageFirst 9 and stageSecond 3
             // give 8 * 5 + 3 = 43, so the level bonus is 1. Below 43 nothing is added.
-            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43;
+            EnemyLevelPoint = ((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond - 1) / 42;
             if (((DataManager.Instance.stageFirst - 1) * 5 + DataManager.Instance.stageSecond) / 43 != 0)
             {
                 // At index 43 this loop runs (43 - 1) / 42 = 1 time.
@@ -55,7 +56,7 @@ public class BossEnemy_33 : EnemyFSM
         {
             // The raid stage uses the same thresholds. Any other mode number keeps every bonus at
             // zero.
-            EnemyLevelPoint = (DataManager.Instance.BossReidStage) / 43;
+            EnemyLevelPoint = (DataManager.Instance.BossReidStage - 1) / 42;
             if (DataManager.Instance.BossReidStage / 43 != 0)
             {
                 for (int i = 0; i < ((DataManager.Instance.BossReidStage - 1) / 42); ++i)

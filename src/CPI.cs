@@ -80,7 +80,7 @@ public class CPI : MonoBehaviour {
                 i++;
             }
             for (int c = 0; c < gameButton.Length; c++) {
-                if (gameButton[c].name == "Button") {
+                if (c >= i) {
                     gameButton[c].SetActive(false);
                 }
             }
@@ -94,13 +94,13 @@ public class CPI : MonoBehaviour {
         Application.OpenURL(string.Format("market://details?id={0}", ClickGame));
     }
 
-    private void getAppImage(Sprite icon, string url) {
+    private void getAppImage(Image icon, string url) {
        
         StartCoroutine(LoadImgEnumerator(url, (pictureTexture) => {
          
             if (pictureTexture != null) {
                 Rect rect = new Rect(0, 0, pictureTexture.width, pictureTexture.height);
-                icon = Sprite.Create(pictureTexture, rect, new Vector2());
+                icon.sprite = Sprite.Create(pictureTexture, rect, new Vector2());
             }
         }));
     }
@@ -148,6 +148,7 @@ public class CPI : MonoBehaviour {
             DataManager.Instance.MessageBox("보상이 지급되었습니다.");
             Time.timeScale = DataManager.Instance.playSpeed;
             StartCoroutine(IE_InstallApp());
+            ClickGame = string.Empty;
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -289,6 +290,8 @@ public class DataManager : MonoBehaviour
             return;
         instance = this;
 
+        // The tables hold dot decimals: every number the game parses reads the same on any device.
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         enemyData = Table("enemyData");
         bossEnemyData = Table("bossEnemyData");
         topEnemyData = Table("topEnemyData");

@@ -41,7 +41,8 @@ public class EnemyFSM : MonoBehaviour
     public GameObject ItemBox_Prefab;
 
 
-    private void Awake()
+    // Each enemy type's own Awake hides this one, so it calls base.Awake() first.
+    protected void Awake()
     {
         // Needs an object named EnemyBox in the scene. Find returns null without one and this line
         // throws.
@@ -125,14 +126,14 @@ public class EnemyFSM : MonoBehaviour
     {
         float damage = 0;
 
-        // Dodge chance falls by 1/500 for each player level above the enemy's and for each point
-        // of enemyMiss. Example: enemy 10, player 5, miss 0 gives 55/500 = 0.11. A negative result
-        // never dodges, and one at 500 or more always does.
-        if (Random.Range(0f, 1f) < ((enemyLevel + 50f) - (DataManager.Instance.playerLevel + enemyMiss)) / 500.0f) //회피
+        // Dodge chance falls by 1/500 for each player level above the enemy's and rises by 1/500
+        // for each point of enemyMiss. Example: enemy 10, player 5, miss 0 gives 55/500 = 0.11. A
+        // negative result never dodges, and one at 500 or more always does.
+        if (Random.Range(0f, 1f) < ((enemyLevel + 50f) - (DataManager.Instance.playerLevel - enemyMiss)) / 500.0f) //회피
         {
             damage = 0;
         }
-        else if (Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + 50f - (enemyLevel + DataManager.Instance.critical_per)) / 1200.0f) //치명타
+        else if (Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + 50f - (enemyLevel - DataManager.Instance.critical_per)) / 1200.0f) //치명타
         {
             SoundManager.Instance.PlaySound("hit");
             SoundManager.Instance.PlaySound("hit");

@@ -8,6 +8,7 @@ public class Enemy_13 : EnemyFSM {
 
     // Use this for initialization
 	private void Awake () {
+		base.Awake();
 
 		for (int a = 0; a <= 6; a++) {
 			EnemyLevelPointArray [a] = 0;

@@ -7,6 +7,7 @@ using UnityEngine;
 public class Enemy_14 : EnemyFSM {
 
 	private void Awake () {
+		base.Awake();
 		for (int a = 0; a <= 6; a++) {
 			EnemyLevelPointArray [a] = 0;
 		}

@@ -7,6 +7,7 @@ using UnityEngine;
 public class Enemy_16 : EnemyFSM {
 
 	private void Awake () {
+        base.Awake();
         // The bonuses are zeroed first, so nothing carries over from earlier values in the array.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

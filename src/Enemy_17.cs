@@ -8,6 +8,7 @@ public class Enemy_17 : EnemyFSM {
 
 	// Use this for initialization
 	private void Awake () {
+        base.Awake();
         // Zeroing first keeps any previous contents of the array out of the bonuses.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

@@ -8,6 +8,7 @@ public class Enemy_18 : EnemyFSM {
 
 	// Use this for initialization
 	private void Awake () {
+        base.Awake();
         // Cleared before summing, so earlier array contents do not stack.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

@@ -6,6 +6,7 @@ using UnityEngine;
 public class Enemy_19 : EnemyFSM {
 
 	private void Awake () {
+        base.Awake();
         // Reset so each Awake computes the bonuses from zero.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

@@ -7,6 +7,7 @@ using UnityEngine;
 public class Enemy_20 : EnemyFSM {
 
 	private void Awake () {
+        base.Awake();
         // Zeroed so nothing from earlier in the array is added again.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

@@ -8,6 +8,7 @@ public class Enemy_21 : EnemyFSM {
 
 	// Use this for initialization
 	private void Awake () {
+        base.Awake();
         // Cleared first, so the sums start at zero on every Awake.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

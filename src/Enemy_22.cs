@@ -8,6 +8,7 @@ public class Enemy_22 : EnemyFSM {
 
 	// Use this for initialization
 	private void Awake () {
+        base.Awake();
         // Reset before summing so values do not accumulate across Awake calls.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

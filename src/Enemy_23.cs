@@ -8,6 +8,7 @@ public class Enemy_23 : EnemyFSM {
 
 	// Use this for initialization
 	private void Awake () {
+        base.Awake();
         // Zeroing first keeps earlier array contents out of the result.
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

@@ -9,6 +9,7 @@ public class Enemy_35 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         //적들에 대한 레벨,레벨에 의한 공격력,방어력,스피드,체력 증가량..
         EnemyLevelPointArray[0] = 0;
         EnemyLevelPointArray[1] = 0;

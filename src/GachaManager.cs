@@ -31,9 +31,10 @@ public class GachaManager : MonoBehaviour
     {
         SoundManager.Instance.PlaySound("button");
         // The window is reset to zero scale so the next reveal starts collapsed. The panel is
-        // hidden here, but time scale is not restored on close.
+        // hidden here, and the pause that GachaTime set ends.
         GachaWindow.transform.DOScale(0, 0.1f);
         GachaPanel.SetActive(false);
+        Time.timeScale = DataManager.Instance.playSpeed;
         
     }
 

@@ -641,7 +641,7 @@ public class GanghwaView : MonoBehaviour {
                             // Payment is taken before the roll and is not refunded on failure.
                             DataManager.Instance.gold -= (DataManager.Instance.weaponCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.weaponCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= weapon_Per)
+                            if (Random.Range(0f, 100f) < weapon_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -680,7 +680,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.shieldCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.shieldCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.shieldCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= shield_Per)
+                            if (Random.Range(0f, 100f) < shield_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -717,7 +717,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.armorCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.armorCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.armorCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= armor_Per)
+                            if (Random.Range(0f, 100f) < armor_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -753,7 +753,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.shoesCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.shoesCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.shoesCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= shoes_Per)
+                            if (Random.Range(0f, 100f) < shoes_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -789,7 +789,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.amuletCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.amuletCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.amuletCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= amulet_Per)
+                            if (Random.Range(0f, 100f) < amulet_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -825,7 +825,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.ring1CurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.ring1CurrentLevel + 1) * GanghwaGold * (DataManager.Instance.ring1CurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= ring1_Per)
+                            if (Random.Range(0f, 100f) < ring1_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -861,7 +861,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.ring2CurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.ring2CurrentLevel + 1) * GanghwaGold * (DataManager.Instance.ring2CurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= ring2_Per)
+                            if (Random.Range(0f, 100f) < ring2_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -906,7 +906,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_weaponCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_weaponCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_weaponCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_weapon_Per)
+                            if (Random.Range(0f, 100f) < Inven_weapon_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -943,7 +943,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_shieldCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_shieldCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_shieldCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_shield_Per)
+                            if (Random.Range(0f, 100f) < Inven_shield_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -980,7 +980,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_armorCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_armorCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_armorCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_armor_Per)
+                            if (Random.Range(0f, 100f) < Inven_armor_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -1016,7 +1016,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_shoesCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_shoesCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_shoesCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_shoes_Per)
+                            if (Random.Range(0f, 100f) < Inven_shoes_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -1052,7 +1052,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_amuletCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_amuletCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_amuletCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_amulet_Per)
+                            if (Random.Range(0f, 100f) < Inven_amulet_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -1088,7 +1088,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_ringCurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_ringCurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_ringCurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_ring_Per)
+                            if (Random.Range(0f, 100f) < Inven_ring_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");
@@ -1124,7 +1124,7 @@ public class GanghwaView : MonoBehaviour {
                             DataManager.Instance.rune -= (DataManager.Instance.Inven_ring2CurrentLevel + 1) * GanghwaRune;
                             DataManager.Instance.gold -= (DataManager.Instance.Inven_ring2CurrentLevel + 1) * GanghwaGold * (DataManager.Instance.Inven_ring2CurrentLevel + 1);
                             // 확률 적용
-                            if (Random.Range(0, 100) <= Inven_ring2_Per)
+                            if (Random.Range(0f, 100f) < Inven_ring2_Per)
                             {
                                 // 강화 성공
                                 DataManager.Instance.MessageBox("Successfully Enchanted.\nEquipment abilities have increased.");

@@ -498,8 +498,8 @@ public class Portion_Button : MonoBehaviour {
 
 
     /// <summary>
-    /// Each use reschedules the close, so several potions within one second can close the effect
-    /// early from an older Invoke.
+    /// Each use reschedules the close, cancelling the close of an earlier use, so the effect shows
+    /// for one second after the last potion.
     /// </summary>
     public void Portion_Effect_Start()
     {
@@ -507,6 +507,7 @@ public class Portion_Button : MonoBehaviour {
         SoundManager.Instance.PlaySound("effect");
 
         PortionEffect.SetActive(true);        
+        CancelInvoke("Portion_Effect_Close");
         Invoke("Portion_Effect_Close", 1f);
     }
 

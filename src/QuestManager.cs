@@ -59,8 +59,8 @@ public class QuestManager : MonoBehaviour {
                 // Restart so the next quest shows the reward of the new level.
                 Start();
 
-                // The button hides from level 99, one below the cap checked above.
-                if (DataManager.Instance.questLevel < 99)
+                // The button hides at level 100, the cap checked above.
+                if (DataManager.Instance.questLevel < 100)
                 {
 
                     QuestUpgradeButton.SetActive(true);

@@ -94,6 +94,9 @@ public class Ranking : MonoBehaviour {
     void RankingViewReset ()
     {
 
+        // A board still loading for an earlier tab would overwrite this one.
+        StopAllCoroutines();
+
         for (int i = 0; i < Rank_GuildName.Length; i++)
         {
 

@@ -13,7 +13,8 @@ public class TestScene : MonoBehaviour
     void ReceiveGetList()
     {
         Debug.Log("CPI List Count >> " + CPI.Instance.cpi_list.Count);
-        CPI.Instance.InstallApp(CPI.Instance.cpi_list[0]);
+        if (CPI.Instance.cpi_list.Count > 0)
+            CPI.Instance.InstallApp(CPI.Instance.cpi_list[0]);
     }
 
     void ReceiveReward(RewardData result)

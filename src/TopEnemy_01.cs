@@ -5,6 +5,7 @@ public class TopEnemy_01 : EnemyFSM
 
     void Awake()
     {
+        base.Awake();
         if (DataManager.Instance.ModeNumber == 2)
         {
             EnemyLevelPoint = 0;

@@ -169,6 +169,7 @@ namespace Game.Tests
             Assert.Equal(0f, Time.timeScale);
             shell.Run("click GachaManager.GachaPanel_Close_Button");
             Assert.False(Play.Object("GachaPanel").activeSelf);
+            Assert.Equal(1f, Time.timeScale);
         }
 
         [Fact]

@@ -35,6 +35,58 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EnemiesWakeInTheirBoxWithTheTablesNumbersAndBossesShowTheLevelOfTheirBonus()
+        {
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Shell shell = Play.Start();
+                EnemyFSM mouse = GameObject.FindGameObjectWithTag("Enemy").GetComponent<EnemyFSM>();
+                Assert.Equal(1.5f, mouse.enemyAttackSpeed);
+                Assert.Equal("EnemyBox", mouse.transform.parent.gameObject.name);
+
+                // Stage 17-5 is stage index 85: two bonus steps, and the level shows both.
+                DataManager data = DataManager.Instance;
+                data.stageFirst = 17;
+                data.stageSecond = 4;
+                shell.Run("click GameManager.Clear");
+                shell.Run("wait 1.2");
+                EnemyFSM boss = GameObject.FindGameObjectWithTag("Enemy").GetComponent<EnemyFSM>();
+                Assert.IsType<BossEnemy_16>(boss);
+                Assert.Equal(85 + 2, boss.enemyLevel);
+                Assert.Equal(138f + 2 * 690 - 1, boss.enemyAttack);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void MissAndCriticalStatsRaiseTheChancesTheyName()
+        {
+            Shell shell = Play.Start();
+            DataManager data = DataManager.Instance;
+            shell.Run("wait 0.1");
+            // The mice can't dodge a level 60 hero, whose critical of 1100 makes every hit double.
+            data.playerLevel = 60;
+            data.playerCritical_per = 1100f;
+            data.StatCalculation();
+            EnemyFSM mouse = GameObject.FindGameObjectWithTag("Enemy").GetComponent<EnemyFSM>();
+            float hp = mouse.enemyCurrent_hp;
+            mouse.Damage();
+            Assert.True(hp - mouse.enemyCurrent_hp >= data.attackMin * 2 - mouse.enemyDefense);
+
+            // (level + 50 - (enemy level - miss)) / 500 = 1: every enemy hit is dodged.
+            data.playerLevel = 1;
+            data.playerMiss = 450f;
+            data.StatCalculation();
+            shell.Run("wait 5");
+            Assert.Equal(data.max_hp, data.playerCurrent_hp);
+        }
+
+        [Fact]
         public void DeadHeroIsCarriedOutAndANewHeroOfTheGuildStartsOver()
         {
             Shell shell = Play.Start();
