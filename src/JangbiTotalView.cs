@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Collections.Generic;
 using System.Reflection;
 
 /// <summary>
@@ -41,8 +40,6 @@ public class JangbiTotalView : MonoBehaviour
     public GameObject NoJangbi_OB;
     public GameObject JangbiTutorialPanel;
     public Text Lock_Inven;
-
-    static Dictionary<string, int> cp;
 
     /// <summary>
     /// Shows the tutorial only while the flag is still 0. It then stops game time every time the
