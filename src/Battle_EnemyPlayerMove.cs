@@ -358,7 +358,7 @@ public class Battle_EnemyPlayerMove : MonoBehaviour
 		}
 		else
 		{
-			BattleManager.Instance.bt_Enemy_playerCurrent_hp -= (float)hitValue;
+			BattleManager.Instance.bt_Enemy_playerCurrent_hp -= hitValue;
 		}
 		// The popup is placed at screen coordinates converted from half a unit above the enemy.
 		// This assumes the prefab is parented or shown in screen space.

@@ -189,7 +189,7 @@ public class Battle_PlayerMove : MonoBehaviour
                 {
                     if (dir.x >= 0)
                     {
-                        if (((Vector2)(Target.transform.position - transform.position)).x >= 0)
+                        if ((Target.transform.position - transform.position).x >= 0)
                         {
                             transform.rotation = Quaternion.Euler(0, 0, 0);
                             SoundManager.Instance.PlaySound("sword");
@@ -204,7 +204,7 @@ public class Battle_PlayerMove : MonoBehaviour
                     }
                     else if (dir.x < 0)
                     {
-                        if (((Vector2)(Target.transform.position - transform.position)).x < 0)
+                        if ((Target.transform.position - transform.position).x < 0)
                         {
                             transform.rotation = Quaternion.Euler(0, 180, 0);
                             SoundManager.Instance.PlaySound("sword");
@@ -252,7 +252,7 @@ public class Battle_PlayerMove : MonoBehaviour
             {
                 if (dir.x >= 0)
                 {
-                    if (((Vector2)(Target.transform.position - transform.position)).x >= 0)
+                    if ((Target.transform.position - transform.position).x >= 0)
                     {
                         transform.rotation = Quaternion.Euler(0, 0, 0);
                         Target.GetComponent<Battle_EnemyPlayerMove>().DamageC();
@@ -260,7 +260,7 @@ public class Battle_PlayerMove : MonoBehaviour
                 }
                 else if (dir.x < 0)
                 {
-                    if (((Vector2)(Target.transform.position - transform.position)).x < 0)
+                    if ((Target.transform.position - transform.position).x < 0)
                     {
                         transform.rotation = Quaternion.Euler(0, 180, 0);
                         Target.GetComponent<Battle_EnemyPlayerMove>().DamageC();

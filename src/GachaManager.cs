@@ -280,10 +280,10 @@ public class GachaManager : MonoBehaviour
                             case 0:
                                 // The effect amount is 1 up to playerBestLevel - 1. When the level
                                 // is 1 the range is (1, 1), and Unity returns 1.
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 1:
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 2:
                                 // Half-level effects truncate before the roll: level 9 gives
@@ -304,15 +304,14 @@ public class GachaManager : MonoBehaviour
                                 DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, 3);
                                 break;
                             case 6:
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 7:
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 8:
-                                // The cast binds before the multiply, so the bound is (int)level *
-                                // 20; level 30 gives 1 to 599.
-                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel*20);
+                                // The bound is level * 20; level 30 gives 1 to 599.
+                                DataManager.Instance.Inven_weaponAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel*20);
                                 break;
                         }
                     }
@@ -380,10 +379,10 @@ public class GachaManager : MonoBehaviour
                         switch (ranGacha)
                         {
                             case 0:
-                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 1:
-                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 2:
                                 DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1,  3);
@@ -392,13 +391,13 @@ public class GachaManager : MonoBehaviour
                                 DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, 3);
                                 break;
                             case 4:
-                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 5:
                                 DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, (int)(DataManager.Instance.playerBestLevel*0.5f));
                                 break;
                             case 6:
-                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel*20);
+                                DataManager.Instance.Inven_shieldAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel*20);
                                 break;
                         }
                     }
@@ -463,10 +462,10 @@ public class GachaManager : MonoBehaviour
                         switch (ranGacha)
                         {
                             case 0:
-                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel*20);
+                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel*20);
                                 break;
                             case 1:
-                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 2:
                                 DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, 3);
@@ -475,10 +474,10 @@ public class GachaManager : MonoBehaviour
                                 DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, 3);
                                 break;
                             case 4:
-                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 5:
-                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 6:
                                 DataManager.Instance.Inven_armorAddEffectCount[i] = Random.Range(1, (int)(DataManager.Instance.playerBestLevel*0.5f));
@@ -545,7 +544,7 @@ public class GachaManager : MonoBehaviour
                         switch (ranGacha)
                         {
                             case 0:
-                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 1:
                                 DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, 3);
@@ -554,16 +553,16 @@ public class GachaManager : MonoBehaviour
                                 DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, 3);
                                 break;
                             case 3:
-                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 4:
-                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                                 break;
                             case 5:
                                 DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, (int)(DataManager.Instance.playerBestLevel * 0.5f));
                                 break;
                             case 6:
-                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel * 20);
+                                DataManager.Instance.Inven_shoesAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel * 20);
                                 break;
                         }
                     }
@@ -628,19 +627,19 @@ public class GachaManager : MonoBehaviour
                     switch (ranGacha)
                     {
                         case 0:
-                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 1:
-                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 2:
-                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 3:
                             DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, (int)(DataManager.Instance.playerBestLevel * 0.5f));
                             break;
                         case 4:
-                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel * 20);
+                            DataManager.Instance.Inven_ringAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel * 20);
                             break;
                         case 5:
                             DataManager.Instance.Inven_ringAddEffectCount[i] = 0.1f;
@@ -707,19 +706,19 @@ public class GachaManager : MonoBehaviour
                     switch (ranGacha)
                     {
                         case 0:
-                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 1:
-                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 2:
-                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 3:
                             DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, (int)(DataManager.Instance.playerBestLevel * 0.5f));
                             break;
                         case 4:
-                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel * 20);
+                            DataManager.Instance.Inven_amuletAddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel * 20);
                             break;
                         case 5:
                             DataManager.Instance.Inven_amuletAddEffectCount[i] = 0.1f;
@@ -785,13 +784,13 @@ public class GachaManager : MonoBehaviour
                     switch (ranGacha)
                     {
                         case 0:
-                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 1:
-                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 2:
-                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, DataManager.Instance.playerBestLevel);
                             break;
                         case 3:
                             DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, (int)(DataManager.Instance.playerBestLevel * 0.5f));
@@ -799,7 +798,7 @@ public class GachaManager : MonoBehaviour
                         case 4:
                             // This is the same bound as the other slots' *20 effects, written with
                             // the factor first.
-                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, 20 * (int)DataManager.Instance.playerBestLevel);
+                            DataManager.Instance.Inven_ring2AddEffectCount[i] = Random.Range(1, 20 * DataManager.Instance.playerBestLevel);
                             break;
                         case 5:
                             DataManager.Instance.Inven_ring2AddEffectCount[i] = 0.1f;

@@ -51,11 +51,11 @@ public class PlayerMoveNew : MonoBehaviour
         gameManager = GameObject.FindGameObjectWithTag("GameManager");
         // The HP bar and info text are spawned once. They are moved to screen positions every
         // LateUpdate and read every Update, so the prefabs must carry Hpbar and InfoText.
-        playerHPBar = (GameObject)Instantiate(HUD_barPrefab,
+        playerHPBar = Instantiate(HUD_barPrefab,
             transform.position + new Vector3(0.0f, 0.3f, 0.0f),
             Quaternion.Euler(0, 0, 0));
 
-        playerInfo = (GameObject)Instantiate(Info_Prefab,
+        playerInfo = Instantiate(Info_Prefab,
             transform.position + new Vector3(0.0f, -0.5f, 0.0f),
             Quaternion.Euler(0, 0, 0));
         StartCoroutine("Attack");
@@ -473,7 +473,7 @@ public class PlayerMoveNew : MonoBehaviour
             DataManager.Instance.playerCurrent_hp -= calcDamage;
         }
 
-        GameObject Obj = (GameObject)Instantiate(DamageText_Prefab, Camera.main.WorldToScreenPoint(gameObject.transform.position + new Vector3(0.0f, 0.5f, 0.0f)),
+        GameObject Obj = Instantiate(DamageText_Prefab, Camera.main.WorldToScreenPoint(gameObject.transform.position + new Vector3(0.0f, 0.5f, 0.0f)),
         Quaternion.Euler(new Vector3(0, 0, 0)));
         // Vector4 converts to Color with channels meant to be 0..1, so 255 saturates them to full
         // yellow.
