@@ -12,7 +12,6 @@ public class CPI : MonoBehaviour {
     private string cpi_id = "tellavex";
     private string user_id = "1234";
     private string my_package_id = "com.tellavex.PortionHero";
-    private string install_package_id = string.Empty;
     private string ClickGame = string.Empty;
     public List<CPIData> cpi_list = new List<CPIData>();
     public GameObject[] gameIcon;

@@ -44,7 +44,7 @@ public class StoryManager : MonoBehaviour
             // One character every 0.1 s, so a 200-character page takes about 20 s to finish.
             yield return new WaitForSeconds(0.1f);
             storyPrint += (storysave[i]);
-            storyText.text = "" + storyPrint;
+            storyText.text = storyPrint;
 
         }
 
