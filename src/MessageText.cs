@@ -15,10 +15,10 @@ public class MessageText: MonoBehaviour
     /// Scale is reset to one on every call, and the Rigidbody2D gets a fresh upward speed of 100 to
     /// 199 so stacked messages spread apart.
     /// </summary>
-    public void Text(string damage)
+    public void Text(string message)
     {
         this.gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-        this.gameObject.GetComponent<Text>().text = damage;
+        this.gameObject.GetComponent<Text>().text = message;
         this.gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, Random.Range(100, 200));
     }
 }

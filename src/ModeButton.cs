@@ -121,20 +121,20 @@ public class ModeButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Toggles the mode info panel; aa picks the text and ticket count (1 boss, 2 potion tower, 3
+    /// Toggles the mode info panel; mode picks the text and ticket count (1 boss, 2 potion tower, 3
     /// equipment tower) and is kept in TicketNumeber for Ticket_Button.
     /// </summary>
-    public void Mode_Panel_Button(int aa)
+    public void Mode_Panel_Button(int mode)
     {
         SoundManager.Instance.PlaySound("button");
 
         if (Mode_Panel.activeSelf == false)
         {
-            // Any other aa still opens the panel with the previous texts, and Ticket_Button will
+            // Any other mode still opens the panel with the previous texts, and Ticket_Button will
             // then do nothing.
-            TicketNumeber = aa;
+            TicketNumeber = mode;
 
-            switch (aa)
+            switch (mode)
             {
                 case 1:                     //1
                     ModeTitle_Text.text = "Boss battle";

@@ -247,40 +247,40 @@ public class Portion_Button : MonoBehaviour {
     }
 
     /// <summary>
-    /// Drinks one small potion of kind _a; the sound plays even when stock is empty and nothing
+    /// Drinks one small potion of the given kind; the sound plays even when stock is empty and nothing
     /// else happens.
     /// </summary>
-    public void S_portion_Button(int _a)
+    public void S_portion_Button(int kind)
     {
 
         SoundManager.Instance.PlaySound("button");
 
-        if (DataManager.Instance.S_Portion[_a] >= 1)
+        if (DataManager.Instance.S_Portion[kind] >= 1)
         {
 
             DataManager.Instance.totalUsePortion += 1;
 
             Portion_Effect_Start();
 
-            if (_a != 0)
+            if (kind != 0)
             {
 
                 // Integer Random.Range excludes the top, so duration is 10 to 20 whole seconds.
-                time[_a] = Random.Range(10, 21);
-                timeMax[_a] = time[_a];
+                time[kind] = Random.Range(10, 21);
+                timeMax[kind] = time[kind];
 
                 // Only one size badge shows per kind; a new potion replaces the running buff
                 // rather than stacking.
-                S_portionBuffVIew[_a].SetActive(true);
-                N_portionBuffVIew[_a].SetActive(false);
-                L_portionBuffVIew[_a].SetActive(false);
+                S_portionBuffVIew[kind].SetActive(true);
+                N_portionBuffVIew[kind].SetActive(false);
+                L_portionBuffVIew[kind].SetActive(false);
             }
 
-            switch (_a)
+            switch (kind)
             {
 
                 case 0:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     // Heals 10 to 30 percent of max_hp, clamped so hp never exceeds max_hp.
                     DataManager.Instance.playerCurrent_hp += DataManager.Instance.max_hp * Random.Range(0.1f, 0.3f);
                     if (DataManager.Instance.playerCurrent_hp > DataManager.Instance.max_hp)
@@ -291,36 +291,36 @@ public class Portion_Button : MonoBehaviour {
                     break;
 
                 case 1:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     // Random.Range(1, 3) gives 1 or 2, so level 50 yields an attack bonus of 50 or
                     // 100.
                     DataManager.Instance.PortionAttack = DataManager.Instance.playerLevel * Random.Range(1, 3);
                     break;
 
                 case 2:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     DataManager.Instance.PortionDefense = DataManager.Instance.playerLevel * Random.Range(1, 3);
                     break;
 
                 case 3:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     DataManager.Instance.PortionMiss = DataManager.Instance.playerLevel * Random.Range(1, 3);
                     break;
 
                 case 4:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     DataManager.Instance.PortionCritical_per = DataManager.Instance.playerLevel * Random.Range(1, 3);
                     break;
 
                 case 5:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     // A fixed negative value, unlike the level-scaled kinds; it is handed to
                     // StatCalculation as is.
                     DataManager.Instance.PortionAttackSpeed = -0.1f;
                     break;
 
                 case 6:
-                    DataManager.Instance.S_Portion[_a] -= 1;
+                    DataManager.Instance.S_Portion[kind] -= 1;
                     // The hp buff scales from playerMax_hp while heals scale from max_hp.
                     DataManager.Instance.PortionHp = DataManager.Instance.playerMax_hp * Random.Range(1.0f, 1.3f);
                     break;
@@ -332,34 +332,34 @@ public class Portion_Button : MonoBehaviour {
         }
     }
 
-    public void N_portion_Button(int _a)
+    public void N_portion_Button(int kind)
     {
 
         SoundManager.Instance.PlaySound("button");
 
-        if (DataManager.Instance.N_Portion[_a] >= 1)
+        if (DataManager.Instance.N_Portion[kind] >= 1)
         {
 
             DataManager.Instance.totalUsePortion += 1;
 
             Portion_Effect_Start();
 
-            if (_a != 0)
+            if (kind != 0)
             {
 
-                time[_a] = Random.Range(10, 21);
-                timeMax[_a] = time[_a];
+                time[kind] = Random.Range(10, 21);
+                timeMax[kind] = time[kind];
 
-                N_portionBuffVIew[_a].SetActive(true);
-                S_portionBuffVIew[_a].SetActive(false);
-                L_portionBuffVIew[_a].SetActive(false);
+                N_portionBuffVIew[kind].SetActive(true);
+                S_portionBuffVIew[kind].SetActive(false);
+                L_portionBuffVIew[kind].SetActive(false);
             }
 
-            switch (_a)
+            switch (kind)
             {
 
                 case 0:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     DataManager.Instance.playerCurrent_hp += DataManager.Instance.max_hp * Random.Range(0.4f, 0.6f);
                     if (DataManager.Instance.playerCurrent_hp > DataManager.Instance.max_hp)
                     {
@@ -369,33 +369,33 @@ public class Portion_Button : MonoBehaviour {
                     break;
 
                 case 1:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     // Normal size rolls 4 to 6 times player level.
                     DataManager.Instance.PortionAttack = DataManager.Instance.playerLevel * Random.Range(4, 7);
                     break;
 
                 case 2:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     DataManager.Instance.PortionDefense = DataManager.Instance.playerLevel * Random.Range(4, 7);
                     break;
 
                 case 3:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     DataManager.Instance.PortionMiss = DataManager.Instance.playerLevel * Random.Range(4, 7);
                     break;
 
                 case 4:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     DataManager.Instance.PortionCritical_per = DataManager.Instance.playerLevel * Random.Range(4, 7);
                     break;
 
                 case 5:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     DataManager.Instance.PortionAttackSpeed = -0.15f;
                     break;
 
                 case 6:
-                    DataManager.Instance.N_Portion[_a] -= 1;
+                    DataManager.Instance.N_Portion[kind] -= 1;
                     DataManager.Instance.PortionHp = DataManager.Instance.playerMax_hp * Random.Range(1.4f, 1.7f);
                     break;
             }
@@ -404,36 +404,36 @@ public class Portion_Button : MonoBehaviour {
         }
     }
 
-    public void L_portion_Button(int _a)
+    public void L_portion_Button(int kind)
     {
 
         SoundManager.Instance.PlaySound("button");
 
-        if (DataManager.Instance.L_Portion[_a] >= 1)
+        if (DataManager.Instance.L_Portion[kind] >= 1)
         {
 
             DataManager.Instance.totalUsePortion += 1;
 
             Portion_Effect_Start();
 
-            if (_a != 0)
+            if (kind != 0)
             {
 
                 // Using L over a running S or N buff restarts the timer with a fresh 10 to 20
                 // second roll.
-                time[_a] = Random.Range(10, 21);
-                timeMax[_a] = time[_a];
+                time[kind] = Random.Range(10, 21);
+                timeMax[kind] = time[kind];
 
-                L_portionBuffVIew[_a].SetActive(true);
-                S_portionBuffVIew[_a].SetActive(false);
-                N_portionBuffVIew[_a].SetActive(false);
+                L_portionBuffVIew[kind].SetActive(true);
+                S_portionBuffVIew[kind].SetActive(false);
+                N_portionBuffVIew[kind].SetActive(false);
             }
 
-            switch (_a)
+            switch (kind)
             {
 
                 case 0:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     DataManager.Instance.playerCurrent_hp += DataManager.Instance.max_hp * Random.Range(0.7f, 1.0f);
                     if (DataManager.Instance.playerCurrent_hp > DataManager.Instance.max_hp)
                     {
@@ -443,33 +443,33 @@ public class Portion_Button : MonoBehaviour {
                     break;
 
                 case 1:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     // Random.Range(8, 10) gives 8 or 9 times player level.
                     DataManager.Instance.PortionAttack = DataManager.Instance.playerLevel * Random.Range(8, 10);
                     break;
 
                 case 2:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     DataManager.Instance.PortionDefense = DataManager.Instance.playerLevel * Random.Range(8, 10);
                     break;
 
                 case 3:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     DataManager.Instance.PortionMiss = DataManager.Instance.playerLevel * Random.Range(8, 10);
                     break;
 
                 case 4:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     DataManager.Instance.PortionCritical_per = DataManager.Instance.playerLevel * Random.Range(8, 10);
                     break;
 
                 case 5:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     DataManager.Instance.PortionAttackSpeed = -0.2f;
                     break;
 
                 case 6:
-                    DataManager.Instance.L_Portion[_a] -= 1;
+                    DataManager.Instance.L_Portion[kind] -= 1;
                     // Float Random.Range includes both ends, so this is 1.7 to 2.0 times
                     // playerMax_hp.
                     DataManager.Instance.PortionHp = DataManager.Instance.playerMax_hp * Random.Range(1.7f, 2f);

@@ -42,14 +42,14 @@ public class TopChallengeResult : MonoBehaviour
     {
         int gold = DataManager.Instance.JangbiTopStage * 37 * DataManager.Instance.playerLevel;
         // Potion count, same range rule: floor 10 gives 20..29 potions.
-        int scale = Random.Range(DataManager.Instance.JangbiTopStage * 2, DataManager.Instance.JangbiTopStage * 3);
+        int portionCount = Random.Range(DataManager.Instance.JangbiTopStage * 2, DataManager.Instance.JangbiTopStage * 3);
 
         StageResultText.text = DataManager.Instance.JangbiTopStage.ToString("n0") + "floor";
-        RewardText.text = "Gold : " + gold.ToString("n0") + "\nAcquired Potion : " + scale.ToString("n0");
+        RewardText.text = "Gold : " + gold.ToString("n0") + "\nAcquired Potion : " + portionCount.ToString("n0");
 
         DataManager.Instance.gold += gold;
 
-        for (int i = 0; i < scale; i++)
+        for (int i = 0; i < portionCount; i++)
         {
             // Roll 0..9: 0-4 (50%) S, 5-7 (30%) N, 8-9 (20%) L.
             int portionRandom = Random.Range(0, 10);
