@@ -320,8 +320,8 @@ public class Battle_EnemyPlayerMove : MonoBehaviour
 
 	/// <summary>
 	/// Rolls the player's attack against this enemy. The dodge chance is (enemyLv + 50 - (playerLv
-	/// - enemyMiss)) / 500. For example, with enemy level 10, player level 10 and miss 20, that
-	/// gives 70/500 = 14%. A negative result can never dodge. The crit roll is checked only when the
+	/// + enemyMiss)) / 500. For example, with enemy level 10, player level 10 and miss 20, that
+	/// gives 30/500 = 6%. A negative result can never dodge. The crit roll is checked only when the
 	/// dodge fails.
 	/// </summary>
 	public void DamageC()
@@ -330,7 +330,7 @@ public class Battle_EnemyPlayerMove : MonoBehaviour
 		float dodgeRate=UnityEngine.Random.Range(0f,1.0f);
 		float criRate=UnityEngine.Random.Range(0f,1.0f);
 		
-		if( dodgeRate < ( (BattleManager.Instance.bt_Enemy_playerLevel+50f)-(BattleManager.Instance.bt_playerLevel -BattleManager.Instance.bt_Enemy_miss ) ) / 500 )
+		if( dodgeRate < ( (BattleManager.Instance.bt_Enemy_playerLevel+50f)-(BattleManager.Instance.bt_playerLevel +BattleManager.Instance.bt_Enemy_miss ) ) / 500 )
 		{
 			hitValue = 0;
 		}

@@ -304,9 +304,9 @@ public class Battle_PlayerMove : MonoBehaviour
     public void DamageC()
     {
         float damageResult = 0;
-        // Miss chance is (playerLevel + 50 - (enemyLevel - bt_miss)) / 500; with equal levels and
+        // Miss chance is (playerLevel + 50 - (enemyLevel + bt_miss)) / 500; with equal levels and
         // bt_miss 0 that is 50/500 = 10%. A negative result never misses.
-        if (Random.Range(0.0f, 1.0f) < (BattleManager.Instance.bt_playerLevel + 50f - (BattleManager.Instance.bt_Enemy_playerLevel - BattleManager.Instance.bt_miss)) / 500f)
+        if (Random.Range(0.0f, 1.0f) < (BattleManager.Instance.bt_playerLevel + 50f - (BattleManager.Instance.bt_Enemy_playerLevel + BattleManager.Instance.bt_miss)) / 500f)
         {
             damageResult = 0;
         }

@@ -126,10 +126,10 @@ public class EnemyFSM : MonoBehaviour
     {
         float damage = 0;
 
-        // Dodge chance falls by 1/500 for each player level above the enemy's and rises by 1/500
-        // for each point of enemyMiss. Example: enemy 10, player 5, miss 0 gives 55/500 = 0.11. A
-        // negative result never dodges, and one at 500 or more always does.
-        if (Random.Range(0f, 1f) < ((enemyLevel + 50f) - (DataManager.Instance.playerLevel - enemyMiss)) / 500.0f) //회피
+        // Dodge chance falls by 1/500 for each player level above the enemy's and for each point
+        // of enemyMiss. Example: enemy 10, player 5, miss 0 gives 55/500 = 0.11. A negative result
+        // never dodges, and one at 500 or more always does.
+        if (Random.Range(0f, 1f) < ((enemyLevel + 50f) - (DataManager.Instance.playerLevel + enemyMiss)) / 500.0f) //회피
         {
             damage = 0;
         }

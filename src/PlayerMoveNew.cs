@@ -436,10 +436,10 @@ public class PlayerMoveNew : MonoBehaviour
     public void Damage(GameObject Enemy)
     {
         float calcDamage = 0;
-        // Dodge roll: chance is (playerLevel + 50 - (enemyLevel - miss)) / 500. Example: levels 10
+        // Dodge roll: chance is (playerLevel + 50 - (enemyLevel + miss)) / 500. Example: levels 10
         // and 10 with miss 0 give 50/500 = 10%. A negative result never dodges; the damage text
         // then shows 0.
-        if (UnityEngine.Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + 50f - (Enemy.GetComponent<EnemyFSM>().enemyLevel - DataManager.Instance.miss)) / 500f)
+        if (UnityEngine.Random.Range(0f, 1f) < (DataManager.Instance.playerLevel + 50f - (Enemy.GetComponent<EnemyFSM>().enemyLevel + DataManager.Instance.miss)) / 500f)
         {
             calcDamage = 0;
         }

@@ -63,9 +63,9 @@ namespace Game.Tests
             shell.Run("wait 4");
             Assert.True(Play.Object("BT_Player").transform.position.x > -2f);
 
-            // The mirrored fighters swing in the same frames: with no dodge, their next hits fell both.
+            // The mirrored fighters swing in the same frames: with no miss, their next hits fell both.
             BattleManager battle = BattleManager.Instance;
-            battle.bt_miss = battle.bt_Enemy_miss = -100f;
+            battle.bt_miss = battle.bt_Enemy_miss = 100f;
             battle.bt_playerCurrent_hp = battle.bt_Enemy_playerCurrent_hp = 1f;
             shell.Run("wait 3");
             Assert.True(battle.bt_playerDie && battle.bt_Enemy_PlayerDie);
@@ -77,7 +77,7 @@ namespace Game.Tests
         {
             Shell shell = Play.Start();
             BattleManager battle = Duel(shell, 1);
-            battle.bt_miss = battle.bt_Enemy_miss = -100f;
+            battle.bt_miss = battle.bt_Enemy_miss = 100f;
             battle.bt_critical_per = battle.bt_Enemy_critical_per = 1200f;
             Play.Object("BT_Player").GetComponent<Battle_PlayerMove>().DamageC();
             Play.Object("BT_Enemy").GetComponent<Battle_EnemyPlayerMove>().DamageC();

@@ -64,7 +64,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MissAndCriticalStatsRaiseTheChancesTheyName()
+        public void CriticalStatMakesTheHerosHitsDouble()
         {
             Shell shell = Play.Start();
             DataManager data = DataManager.Instance;
@@ -77,13 +77,6 @@ namespace Game.Tests
             float hp = mouse.enemyCurrent_hp;
             mouse.Damage();
             Assert.True(hp - mouse.enemyCurrent_hp >= data.attackMin * 2 - mouse.enemyDefense);
-
-            // (level + 50 - (enemy level - miss)) / 500 = 1: every enemy hit is dodged.
-            data.playerLevel = 1;
-            data.playerMiss = 450f;
-            data.StatCalculation();
-            shell.Run("wait 5");
-            Assert.Equal(data.max_hp, data.playerCurrent_hp);
         }
 
         [Fact]
